@@ -1,0 +1,9 @@
+namespace VBAEngine.Compiler.Model
+{
+  /// <summary>
+  /// Enables Doxygen to produce namespace documentation.
+  /// </summary>
+  class NamespaceDoc
+  {
+  }
+}

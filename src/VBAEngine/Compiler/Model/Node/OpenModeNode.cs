@@ -1,0 +1,60 @@
+using Antlr.Runtime;
+
+namespace VBAEngine.Compiler.Model.Node
+{
+	/// <summary>
+	/// Maps the grammar's mode token to an OpenMode value; an unknown token leaves the field at its
+	/// zero default.
+	/// </summary>
+	class OpenModeNode : CommonNode
+	{
+		private Microsoft.VisualBasic.OpenMode mode;
+
+		public OpenModeNode()
+			: base()
+		{
+		}
+
+		public OpenModeNode(OpenModeNode node)
+			: base(node)
+		{
+		}
+
+		public OpenModeNode(IToken t)
+			: base(t)
+		{
+		}
+
+		public OpenModeNode(int tokenType)
+			: base(new CommonToken(tokenType, typeof(OpenModeNode).Name))
+		{
+			switch (tokenType)
+			{
+				case 244:
+					mode = Microsoft.VisualBasic.OpenMode.Append;
+					break;
+
+				case 245:
+					mode = Microsoft.VisualBasic.OpenMode.Binary;
+					break;
+
+				case 246:
+					mode = Microsoft.VisualBasic.OpenMode.Input;
+					break;
+
+				case 247:
+					mode = Microsoft.VisualBasic.OpenMode.Output;
+					break;
+
+				case 248:
+					mode = Microsoft.VisualBasic.OpenMode.Random;
+					break;
+			}
+		}
+
+		public int GetMode()
+		{
+			return (int)mode;
+		}
+	}
+}

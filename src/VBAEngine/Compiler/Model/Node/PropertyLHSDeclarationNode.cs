@@ -1,0 +1,42 @@
+namespace VBAEngine.Compiler.Model.Node {
+//////////////////////////////////////////////////////////////////////////
+////
+////  Use this class to create new CommonTreeNode-derived nodes.
+////
+
+    using System;
+
+    using Antlr.Runtime;
+    using Antlr.Runtime.Tree;
+
+    /// <summary>
+    /// プロパティのLet/Set宣言を表すノード
+    /// </summary>
+    internal class PropertyLHSDeclarationNode : SubroutineDeclarationNode {
+
+        /// <summary>
+        /// Adds only IsLetOrSet to SubroutineDeclarationNode; the separate type marks Property Let
+        /// and Set declarations.
+        /// </summary>
+        public PropertyLHSDeclarationNode()
+        : base() {
+        }
+
+        public PropertyLHSDeclarationNode(PropertyLHSDeclarationNode node)
+        : base(node) {
+        }
+
+        public PropertyLHSDeclarationNode(IToken t)
+        : base(t) {
+        }
+
+        /// <summary>
+        /// プロパティがLetのとき偽、Setのとき真を返す
+        /// </summary>
+        internal bool IsLetOrSet() {
+            // Relies on child 6 being the LHSModeNode, and on 269 being the token type the grammar
+            // gives to the Set keyword.
+            return this.GetChild(6).Type == 269;
+        }
+    }
+}

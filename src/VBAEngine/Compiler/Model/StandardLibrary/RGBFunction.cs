@@ -1,0 +1,59 @@
+using Jurassic.Compiler;
+using System.Reflection;
+using System.Linq.Expressions;
+using VBAEngine.Compiler.Model.VBAObjectModel;
+using VBAEngine.Compiler.Model.Node;
+using VBARuntime.Runtime.StandardFunction;
+
+namespace VBAEngine.Compiler.Model.StandardLibrary
+{
+    /// <summary>
+    /// RGB 関数を表すクラスです。
+    /// </summary>
+    class RGBFunction : SystemFunction
+    {
+        /// <summary>
+        /// オブジェクトを初期化します。
+        /// </summary>
+        /// <param name="parent">所属する VBA 環境。</param>
+        internal RGBFunction(VBAEnvironment parent)
+            : base(parent, "RGB")
+        { }
+
+        /// <summary>
+        /// このエンティティの宣言された型を取得します。
+        /// </summary>
+        public override IDeclaredType GetDeclaredType()
+        {
+            // RGB returns a Long color value.
+            return DeclaredType.GetLongValueType();
+        }
+
+        /// <summary>
+        /// プロシージャの引数のリストを作成します。
+        /// </summary>
+        /// <param name="sourceLocation">ソースロケーション</param>
+        /// <returns>プロシージャの引数のリスト。</returns>
+        protected override EntityCollection CreateParameters(CommonNode sourceLocation)
+        {
+            // Red, Green and Blue are required Integers.
+            return new EntityCollection()
+            {
+                new Parameter(this, "Red", DeclaredType.GetIntegerValueType()),
+                new Parameter(this, "Green", DeclaredType.GetIntegerValueType()),
+                new Parameter(this, "Blue", DeclaredType.GetIntegerValueType()),
+            };
+        }
+
+        /// <summary>
+        ///  このノードの中間コードを生成します。
+        /// </summary>
+        /// <param name="g">関連付けられている <see cref="Jurassic.Compiler.ILGenerator" />。</param>
+        /// <param name="node">生成元ノード。</param>
+        public override void GenerateIL(Jurassic.Compiler.ILGenerator g, CommonNode node)
+        {
+            // The lookup is by name alone, so Information must have a single public RGB method.
+            g.CallStatic(typeof(Information).GetMethod("RGB"));
+        }
+    }
+}

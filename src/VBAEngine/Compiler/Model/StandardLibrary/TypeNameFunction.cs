@@ -1,0 +1,58 @@
+using VBAEngine.Compiler.Model;
+using VBAEngine.Compiler.Model.Node;
+using Jurassic.Compiler;
+
+namespace VBAEngine.Compiler.Model.StandardLibrary
+{
+    /// <summary>
+    /// TypeName関数クラス
+    /// </summary>
+    internal class TypeNameFunction : SystemFunction
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="parent">親環境</param>
+        internal TypeNameFunction(VBAEnvironment parent)
+            : base(parent, "TypeName")
+        {
+        }
+
+        /// <summary>
+        /// 戻り値の型を返す
+        /// </summary>
+        /// <returns></returns>
+        public override IDeclaredType GetDeclaredType()
+        {
+            // TypeName always yields a String.
+            return DeclaredType.GetStringValueType();
+        }
+
+        /// <summary>
+        /// 通常引数リストのEntityCollectionを生成する
+        /// </summary>
+        /// <param name="sourceLocation">ソースコード位置情報</param>
+        /// <returns></returns>
+        protected override EntityCollection CreateParameters(CommonNode sourceLocation)
+        {
+            var parameters = new EntityCollection();
+            // The argument is a Variant so that a value of any type, including objects, can be
+            // passed without conversion.
+            parameters.Add(new Parameter(this, "Expression", DeclaredType.GetVariantType()));
+            return parameters;
+        }
+
+        /// <summary>
+        /// IL生成
+        /// </summary>
+        /// <param name="g">ILジェネレータ</param>
+        /// <param name="node">プロシージャ呼び出しノード</param>
+        public override void GenerateIL(ILGenerator g, CommonNode node)
+        {
+            // This resolves to Information.TypeName, using the argument's runtime type.
+            var types = GetArgumentRuntimeTypes(node);
+            var method = typeof(VBARuntime.Runtime.StandardFunction.Information).GetMethod("TypeName", types);
+            g.CallStatic(method);
+        }
+    }
+}

@@ -1,0 +1,247 @@
+using Antlr.Runtime;
+using IList 		= System.Collections.IList;
+using ArrayList 	= System.Collections.ArrayList;
+
+using IDictionary	= System.Collections.IDictionary;
+using Hashtable 	= System.Collections.Hashtable;
+
+
+using Antlr.Runtime.Tree;
+
+			
+namespace VBALexer
+{
+	public partial class VBAParser : Parser
+	{
+		private partial class DFA160 : DFA
+		{
+			static DFA160()
+			{
+				DFA160_transitionS = new string[] { "", "", "", "", "", "", "", "" };
+				DFA160_eot = DFA.UnpackEncodedString(DFA160_eotS);
+				DFA160_eof = DFA.UnpackEncodedString(DFA160_eofS);
+				DFA160_min = DFA.UnpackEncodedStringToUnsignedChars(DFA160_minS);
+				DFA160_max = DFA.UnpackEncodedStringToUnsignedChars(DFA160_maxS);
+				DFA160_accept = DFA.UnpackEncodedString(DFA160_acceptS);
+				DFA160_special = DFA.UnpackEncodedString(DFA160_specialS);
+				int numStates = DFA160_transitionS.Length;
+				DFA160_transition = new short[numStates][];
+				for (int i = 0; i < numStates; i++)
+				{
+					DFA160_transition[i] = DFA.UnpackEncodedString(DFA160_transitionS[i]);
+				}
+			}
+
+			public DFA160(BaseRecognizer recognizer)
+			{
+				this.recognizer = recognizer;
+				this.decisionNumber = VBAParser.Imp_;
+				this.eot = DFA160_eot;
+				this.eof = DFA160_eof;
+				this.min = DFA160_min;
+				this.max = DFA160_max;
+				this.accept = DFA160_accept;
+				this.special = DFA160_special;
+				this.transition = DFA160_transition;
+			}
+
+			public override string Description
+			{
+				get { return "1625:1: list_or_label : ( list_or_label_inner -> ^( STATEMENT_BLOCK list_or_label_inner ) | ':' -> ^( STATEMENT_BLOCK ) );"; }
+			}
+
+			public override void Error(NoViableAltException nvae)
+			{
+			}
+		}
+
+		private class DFA166 : DFA
+		{
+			private const string DFA166_eotS = "\u0005\uFFFF";
+			private const string DFA166_eofS = "\u0005\uFFFF";
+			private const string DFA166_minS = "";
+			private const string DFA166_maxS = "";
+			private const string DFA166_acceptS = "";
+			private const string DFA166_specialS = "\u0005\uFFFF}>";
+			private static readonly string[] DFA166_transitionS;
+			private static readonly short[] DFA166_eot;
+			private static readonly short[] DFA166_eof;
+			private static readonly char[] DFA166_min;
+			private static readonly char[] DFA166_max;
+			private static readonly short[] DFA166_accept;
+			private static readonly short[] DFA166_special;
+			private static readonly short[][] DFA166_transition;
+
+			static DFA166()
+			{
+				DFA166_transitionS = new string[] { "", "", "", "", "" };
+				DFA166_eot = DFA.UnpackEncodedString("\u0005\uFFFF");
+				DFA166_eof = DFA.UnpackEncodedString("\u0005\uFFFF");
+				DFA166_min = DFA.UnpackEncodedStringToUnsignedChars(DFA166_minS);
+				DFA166_max = DFA.UnpackEncodedStringToUnsignedChars(DFA166_maxS);
+				DFA166_accept = DFA.UnpackEncodedString(DFA166_acceptS);
+				DFA166_special = DFA.UnpackEncodedString(DFA166_specialS);
+				int numStates = DFA166_transitionS.Length;
+				DFA166_transition = new short[numStates][];
+				for (int i = 0; i < numStates; i++)
+				{
+					DFA166_transition[i] = DFA.UnpackEncodedString(DFA166_transitionS[i]);
+				}
+			}
+
+			public DFA166(BaseRecognizer recognizer)
+			{
+				this.recognizer = recognizer;
+				this.decisionNumber = VBAParser.Integer;
+				this.eot = DFA166_eot;
+				this.eof = DFA166_eof;
+				this.min = DFA166_min;
+				this.max = DFA166_max;
+				this.accept = DFA166_accept;
+				this.special = DFA166_special;
+				this.transition = DFA166_transition;
+			}
+
+			public override string Description
+			{
+				get { return "()* loopback of 1653:52: ( ws select_case_data_manipulation_statement ws eos )*"; }
+			}
+
+			public override void Error(NoViableAltException nvae)
+			{
+			}
+		}
+
+		private class DFA167 : DFA
+		{
+			private const string DFA167_eotS = "\u0008\uFFFF";
+			private const string DFA167_eofS = "\u0008\uFFFF";
+			private const string DFA167_minS = "";
+			private const string DFA167_maxS = "";
+			private const string DFA167_acceptS = "";
+			private const string DFA167_specialS = "\u0008\uFFFF}>";
+			private static readonly string[] DFA167_transitionS;
+			private static readonly short[] DFA167_eot;
+			private static readonly short[] DFA167_eof;
+			private static readonly char[] DFA167_min;
+			private static readonly char[] DFA167_max;
+			private static readonly short[] DFA167_accept;
+			private static readonly short[] DFA167_special;
+			private static readonly short[][] DFA167_transition;
+
+			static DFA167()
+			{
+				DFA167_transitionS = new string[] { "", "", "", "", "", "", "", "" };
+				DFA167_eot = DFA.UnpackEncodedString("\u0008\uFFFF");
+				DFA167_eof = DFA.UnpackEncodedString("\u0008\uFFFF");
+				DFA167_min = DFA.UnpackEncodedStringToUnsignedChars(DFA167_minS);
+				DFA167_max = DFA.UnpackEncodedStringToUnsignedChars(DFA167_maxS);
+				DFA167_accept = DFA.UnpackEncodedString(DFA167_acceptS);
+				DFA167_special = DFA.UnpackEncodedString(DFA167_specialS);
+				int numStates = DFA167_transitionS.Length;
+				DFA167_transition = new short[numStates][];
+				for (int i = 0; i < numStates; i++)
+				{
+					DFA167_transition[i] = DFA.UnpackEncodedString(DFA167_transitionS[i]);
+				}
+			}
+
+			public DFA167(BaseRecognizer recognizer)
+			{
+				this.recognizer = recognizer;
+				this.decisionNumber = VBAParser.Integer_;
+				this.eot = DFA167_eot;
+				this.eof = DFA167_eof;
+				this.min = DFA167_min;
+				this.max = DFA167_max;
+				this.accept = DFA167_accept;
+				this.special = DFA167_special;
+				this.transition = DFA167_transition;
+			}
+
+			public override string Description
+			{
+				get { return "()* loopback of 1653:105: ( ws case_clause )*"; }
+			}
+
+			public override void Error(NoViableAltException nvae)
+			{
+			}
+		}
+
+		private class DFA168 : DFA
+		{
+			private const string DFA168_eotS = "\u0005\uFFFF";
+			private const string DFA168_eofS = "\u0005\uFFFF";
+			private const string DFA168_minS = "";
+			private const string DFA168_maxS = "";
+			private const string DFA168_acceptS = "";
+			private const string DFA168_specialS = "\u0005\uFFFF}>";
+			private static readonly string[] DFA168_transitionS;
+			private static readonly short[] DFA168_eot;
+			private static readonly short[] DFA168_eof;
+			private static readonly char[] DFA168_min;
+			private static readonly char[] DFA168_max;
+			private static readonly short[] DFA168_accept;
+			private static readonly short[] DFA168_special;
+			private static readonly short[][] DFA168_transition;
+
+			static DFA168()
+			{
+				DFA168_transitionS = new string[] { "", "", "", "", "" };
+				DFA168_eot = DFA.UnpackEncodedString("\u0005\uFFFF");
+				DFA168_eof = DFA.UnpackEncodedString("\u0005\uFFFF");
+				DFA168_min = DFA.UnpackEncodedStringToUnsignedChars(DFA168_minS);
+				DFA168_max = DFA.UnpackEncodedStringToUnsignedChars(DFA168_maxS);
+				DFA168_accept = DFA.UnpackEncodedString(DFA168_acceptS);
+				DFA168_special = DFA.UnpackEncodedString(DFA168_specialS);
+				int numStates = DFA168_transitionS.Length;
+				DFA168_transition = new short[numStates][];
+				for (int i = 0; i < numStates; i++)
+				{
+					DFA168_transition[i] = DFA.UnpackEncodedString(DFA168_transitionS[i]);
+				}
+			}
+
+			public DFA168(BaseRecognizer recognizer)
+			{
+				this.recognizer = recognizer;
+				this.decisionNumber = VBAParser.Is_;
+				this.eot = DFA168_eot;
+				this.eof = DFA168_eof;
+				this.min = DFA168_min;
+				this.max = DFA168_max;
+				this.accept = DFA168_accept;
+				this.special = DFA168_special;
+				this.transition = DFA168_transition;
+			}
+
+			public override string Description
+			{
+				get { return "1653:123: ( ws case_else_clause )?"; }
+			}
+
+			public override void Error(NoViableAltException nvae)
+			{
+			}
+		}
+
+		private partial class DFA170 : DFA
+		{
+			private const string DFA170_eotS = "\u0005\uFFFF";
+			private const string DFA170_eofS = "\u0005\uFFFF";
+			private const string DFA170_minS = "";
+			private const string DFA170_maxS = "";
+			private const string DFA170_acceptS = "";
+			private const string DFA170_specialS = "\u0005\uFFFF}>";
+			private static readonly string[] DFA170_transitionS;
+			private static readonly short[] DFA170_eot;
+			private static readonly short[] DFA170_eof;
+			private static readonly char[] DFA170_min;
+			private static readonly char[] DFA170_max;
+			private static readonly short[] DFA170_accept;
+			private static readonly short[] DFA170_special;
+			private static readonly short[][] DFA170_transition;
+		}
+	}
+}
