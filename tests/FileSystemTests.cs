@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using VBARuntime.Model;
 using VBARuntime.Runtime;
 using Xunit;
@@ -117,6 +118,34 @@ namespace VBAEngine.Tests
             Assert.Equal("hi", t.StringValue());
             Assert.Equal(59, Error(() => FileSystem.FilePut(2, S("too long"), 3)));
             Assert.Equal(63, Error(() => FileSystem.FileGet(2, Variant.ChangeByRefType(ref d), 0)));
+        }
+
+        /// <summary>Runs Main(body) after the declarations; ' stands for " and P for the test folder.</summary>
+        private string Run(string declarations, string body)
+        {
+            return VbaRunner.Run("Main", "Module1.bas", (declarations + "Sub Main()\r\n  Const P = '" + VbaPath("") + "'\r\n" + body + "\r\nEnd Sub\r\n").Replace("'", "\""));
+        }
+
+        [Fact]
+        public void UdtVariantAndStringMembersAndFixedStringsInRandomFiles()
+        {
+            string output = Run("Type VT\r\n  Head As Byte\r\n  V As Variant\r\n  S As String\r\n  Tail As Byte\r\nEnd Type\r\n",
+                "  Dim t As VT, u As VT, fs As String * 4, r As String * 6\r\n  t.Head = 1: t.V = 3&: t.S = 'dyn': t.Tail = 9: fs = 'wxyz'\r\n" +
+                "  Open P & 'b.bin' For Binary As #1\r\n  Put #1, , t\r\n  Get #1, 1, u\r\n  Debug.Print u.V; TypeName(u.V); u.S; u.Tail; Loc(1)\r\n  Close #1\r\n" +
+                "  t.V = 'ab'\r\n  Open P & 'r.bin' For Random As #1 Len = 14\r\n  Put #1, , t\r\n  Put #1, , fs\r\n  Get #1, 2, r\r\n  Debug.Print Len(r); Left(r, 4)\r\n  Close #1");
+            Assert.Equal(" 3 Longdyn 9  13 " + Environment.NewLine + " 6 wxyz" + Environment.NewLine, output);
+            Assert.Equal(new byte[] { 1, 3, 0, 3, 0, 0, 0, 3, 0, 100, 121, 110, 9 }, File.ReadAllBytes(dir + "/b.bin"));
+            Assert.Equal(new byte[] { 1, 8, 0, 2, 0, 97, 98, 3, 0, 100, 121, 110, 9, 0, 119, 120, 121, 122 }, File.ReadAllBytes(dir + "/r.bin").Take(18));
+        }
+
+        [Fact]
+        public void EofTurnsTrueAfterAGetPastTheEnd()
+        {
+            string output = Run("", "  Dim b As Byte, i As Integer, n As Integer\r\n  Open P & 'e.bin' For Binary As #1\r\n  Put #1, , CByte(5): Put #1, , CByte(6): Seek #1, 1\r\n" +
+                "  Do While Not EOF(1): Get #1, , b: n = n + 1: Debug.Print b;: Loop\r\n  Close #1\r\n" +
+                "  Open P & 'e.rnd' For Random As #1 Len = 10\r\n  For i = 1 To 3: Put #1, , i: Next\r\n  Seek #1, 1\r\n" +
+                "  Do While Not EOF(1): Get #1, , i: n = n + 1: Loop\r\n  Debug.Print n; i; LOF(1)\r\n  Close #1");
+            Assert.Equal(" 5  6  6  7  3  30 " + Environment.NewLine, output);
         }
 
         [Fact]

@@ -386,35 +386,37 @@ namespace VBARuntime.Runtime
         /// ANSI bytes (in a Random file after a 2-byte length), Empty and Null as the 2-byte type
         /// a Variant writes, arrays and user-defined types element by element (a dynamic array in
         /// a Random file after its descriptor; members of a user-defined type as in a Binary file,
-        /// strings in their length as Len counts them). A Random record longer than the record length is
-        /// error 59; without a record number the next record or byte follows the last Put/Get.
-        /// The value of a Variant variable goes after its VarType (a String also after its length).
+        /// but a String member after its length and a Variant member as a Variant variable). A Random
+        /// record longer than the record length is error 59, a shorter one is padded with zeros; without
+        /// a record number the next record or byte follows the last Put/Get. The value of a Variant
+        /// variable goes after its VarType (a String also after its length); a fixed-length String
+        /// (fixedString) never goes after a length.
         /// </summary>
-        public static void FilePut(int fileNumber, Variant data, long recordNumber, bool variant = false)
+        public static void FilePut(int fileNumber, Variant data, long recordNumber, bool variant = false, bool fixedString = false)
         {
             VBAFile f = GetRecord(fileNumber, recordNumber);
             bool random = f.Mode == ModeRandom;
             var buffer = new MemoryStream();
             var w = new BinaryWriter(buffer, Encoding.Default);
-            VariantTypeCode t = Variant.GetByVal(data).GetTypeCode();
-            variant = variant && t != VariantTypeCode.Empty && t != VariantTypeCode.Null && t != VariantTypeCode.Decimal && !data.IsArray();
-            if (variant)
-                w.Write((short)t);
-            PutValue(w, data, random || variant);
+            PutVariant(w, data, random && !fixedString, variant);
             if (random && buffer.Length > f.RecLen)
                 throw Error(59);
-            long start = f.Stream.Position;
-            IO(() => { buffer.WriteTo(f.Stream); return 0; });
             if (random)
-                f.Stream.Position = start + f.RecLen;
+                buffer.SetLength(f.RecLen);
+            IO(() => { buffer.WriteTo(f.Stream); return 0; });
         }
 
-        /// <summary>Get #n, [record], variable: reads what the variable's type and length take, as Put writes it.</summary>
-        public static void FileGet(int fileNumber, Variant variable, long recordNumber, bool variant = false)
+        /// <summary>
+        /// Get #n, [record], variable: reads what the variable's type and length take, as Put writes it;
+        /// a Get that reads past the end of the file leaves the variable as it was.
+        /// </summary>
+        public static void FileGet(int fileNumber, Variant variable, long recordNumber, bool variant = false, bool fixedString = false)
         {
             VBAFile f = GetRecord(fileNumber, recordNumber);
             long start = f.Stream.Position;
-            variable.SetValue((Variant)GetValue(f, variant && !variable.IsArray() ? Variant.CreateEmpty() : variable, f.Mode == ModeRandom));
+            var value = (Variant)GetValue(f, variant && !variable.IsArray() ? Variant.CreateEmpty() : variable, f.Mode == ModeRandom && !fixedString);
+            if (f.Stream.Position <= f.Stream.Length)
+                variable.SetValue(value);
             if (f.Mode == ModeRandom)
                 f.Stream.Position = start + f.RecLen;
         }
@@ -428,6 +430,16 @@ namespace VBARuntime.Runtime
             if (recordNumber != -1)
                 Seek(fileNumber, recordNumber);
             return f;
+        }
+
+        /// <summary>A value; a Variant's (variant) after its VarType unless Empty, Null, Decimal or an array.</summary>
+        private static void PutVariant(BinaryWriter w, Variant data, bool random, bool variant)
+        {
+            VariantTypeCode t = Variant.GetByVal(data).GetTypeCode();
+            variant = variant && t != VariantTypeCode.Empty && t != VariantTypeCode.Null && t != VariantTypeCode.Decimal && !data.IsArray();
+            if (variant)
+                w.Write((short)t);
+            PutValue(w, data, random || variant);
         }
 
         private static void PutValue(BinaryWriter w, object data, bool random)
@@ -451,8 +463,13 @@ namespace VBARuntime.Runtime
             }
             if (!(data is Variant))
             {
+                // A member is a Variant when a new instance holds Empty in it, a String when a null String.
+                object blank = Activator.CreateInstance(data.GetType());
                 foreach (FieldInfo field in data.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-                    PutValue(w, field.GetValue(data), false);
+                    if (field.GetValue(blank) is Variant b)
+                        PutVariant(w, (Variant)field.GetValue(data), b.IsEmpty() || b.GetTypeCode() == VariantTypeCode.String && b.StringValue() == null, b.IsEmpty());
+                    else
+                        PutValue(w, field.GetValue(data), false);
                 return;
             }
             Variant v = Variant.GetByVal((Variant)data);
@@ -514,8 +531,12 @@ namespace VBARuntime.Runtime
             }
             if (!(current is Variant))
             {
+                object blank = Activator.CreateInstance(current.GetType());
                 foreach (FieldInfo field in current.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-                    field.SetValue(current, GetValue(f, field.GetValue(current), false));
+                {
+                    Variant b = field.GetValue(blank) is Variant m ? m : Variant.CreateNull();
+                    field.SetValue(current, GetValue(f, b.IsEmpty() ? b : field.GetValue(current), b.GetTypeCode() == VariantTypeCode.String && b.StringValue() == null));
+                }
                 return current;
             }
             Variant v = Variant.GetByVal((Variant)current);
@@ -556,12 +577,15 @@ namespace VBARuntime.Runtime
             throw Error(13);
         }
 
-        /// <summary>The next n bytes of the file; past its end, zeros.</summary>
+        /// <summary>The next n bytes of the file; past its end, zeros (and the position goes past the end).</summary>
         private static byte[] Bytes(VBAFile f, int n)
         {
             byte[] b = new byte[n];
-            for (int got = 0, k = 1; got < n && k > 0; got += k)
+            int got = 0;
+            for (int k = 1; got < n && k > 0; got += k)
                 k = IO(() => f.Stream.Read(b, got, n - got));
+            if (got < n)
+                f.Stream.Seek(n - got, SeekOrigin.Current);
             return b;
         }
 

@@ -92,8 +92,9 @@ namespace VBARuntime.Runtime.StandardFunction
 
         public static bool EOF(short fileNumber)
         {
-            Stream s = Files.GetFile(fileNumber).Stream;
-            return s.Position >= s.Length;
+            // Binary and Random: only once a Get has read past the end.
+            Files.VBAFile f = Files.GetFile(fileNumber);
+            return f.Stream.Position >= f.Stream.Length + (f.Mode == Files.ModeRandom ? f.RecLen : f.Mode == Files.ModeBinary ? 1 : 0);
         }
 
         /// <summary>ReturnType 1: the open mode; 2: the operating-system file handle.</summary>

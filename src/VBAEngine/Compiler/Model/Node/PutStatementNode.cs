@@ -25,8 +25,8 @@ namespace VBAEngine.Compiler.Model.Node
 		}
 
 		/// <summary>
-		/// Pushes the file number, child 1 as a Variant loaded with loadType, the record number and
-		/// whether child 1 is declared Variant, as FilePut and FileGet take them.
+		/// Pushes the file number, child 1 as a Variant loaded with loadType, the record number,
+		/// whether child 1 is declared Variant and whether a fixed-length String, as FilePut and FileGet take them.
 		/// </summary>
 		internal static void GenerateFileRecordIL(ILGenerator g, StatementNode node, LoadParameterType loadType)
 		{
@@ -53,6 +53,7 @@ namespace VBAEngine.Compiler.Model.Node
 				g.LoadInt64(-1);
 			}
 			g.LoadBoolean(dataType.GetTypeCode() == DeclaredTypeCode.Variant);
+			g.LoadBoolean(dataType.GetTypeCode() == DeclaredTypeCode.FixedLengthString);
 		}
 	}
 }
