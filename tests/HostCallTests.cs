@@ -178,6 +178,22 @@ namespace VBAEngine.Tests
         }
 
         [Fact]
+        public void TheHostPassesVariantArgumentsAndLeavesOutTrailingOptionals()
+        {
+            Project project = VbaRunner.CreateProject(VbaRunner.NewEnvironment(), "A.bas",
+                "Sub Twice(ByVal n As Long, ByVal s As String)\r\n  Debug.Print n * 2; s & s\r\nEnd Sub\r\n" +
+                "Sub Greet(Optional ByVal who As String = \"world\", Optional extra)\r\n  Debug.Print \"Hi \" & who; IsMissing(extra)\r\nEnd Sub\r\n");
+            Procedure twice = project.FindProcedure("Twice"), greet = project.FindProcedure("Greet");
+            Assert.Equal(" 42 abab" + NL + "Hi worldTrue" + NL + "Hi AnnTrue" + NL, VbaRunner.Capture(() =>
+            {
+                twice.Execute(new object[] { VBARuntime.Model.Variant.CreateLong(21), VBARuntime.Model.Variant.CreateString("ab") });
+                greet.Execute(new object[0]);
+                greet.Execute(new object[] { VBARuntime.Model.Variant.CreateString("Ann") });
+            }));
+            Assert.Equal(449, Assert.Throws<VBARuntimeException>(() => twice.Execute(new object[] { VBARuntime.Model.Variant.CreateLong(21) })).Number);
+        }
+
+        [Fact]
         public void MacroAndFunctionListsForTheHost()
         {
             Project project = VbaRunner.CreateProject(VbaRunner.NewEnvironment(),

@@ -8,6 +8,7 @@ using VBAStubs;
 using System.Text.RegularExpressions;
 using VBAEngine.Compiler.Model;
 using VBAEngine.Util;
+using VBARuntime.Model;
 
 namespace VBARun
 {
@@ -84,7 +85,16 @@ namespace VBARun
                 {
                     foreach (Module mod in project.Modules)
                         foreach (Procedure proc in mod.Procedures)
+                        {
+                            int min, max;
+                            bool paramArray;
                             if (proc.IsUserExecutable()) Console.WriteLine(mod.GetName() + "." + proc.GetName());
+                            else if (proc.IsPublicUserFunction())
+                            {
+                                proc.GetParameterInfo(out min, out max, out paramArray);
+                                Console.WriteLine(mod.GetName() + "." + proc.GetName() + "(" + min + ".." + max + (paramArray ? ", ParamArray" : "") + ")");
+                            }
+                        }
                     return 0;
                 }
                 if (rest.Count == 0)
@@ -140,12 +150,13 @@ namespace VBARun
             return info;
         }
 
+        /// <summary>A command-line argument as the compiled procedure takes it: a Variant (Long, Double or String).</summary>
         private static object Argument(string text)
         {
             int i; double d;
-            if (int.TryParse(text, out i)) return i;
-            if (double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d)) return d;
-            return text;
+            if (int.TryParse(text, out i)) return Variant.CreateLong(i);
+            if (double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d)) return Variant.CreateDouble(d);
+            return Variant.CreateString(text);
         }
     }
 }

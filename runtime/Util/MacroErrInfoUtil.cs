@@ -109,7 +109,11 @@ namespace VBARuntime.Util
                 if (path == "-")
                     Console.Error.Write(line);
                 else
-                    File.AppendAllText(path, line);
+                {
+                    // the log never stops a macro: a file that cannot be written is left out
+                    try { File.AppendAllText(path, line); }
+                    catch (Exception) { }
+                }
             }
         }
     }

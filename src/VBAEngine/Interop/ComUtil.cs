@@ -342,7 +342,7 @@ namespace VBAEngine.Interop
 		}
 
 		/// <summary>An Optional parameter left out: its default, Missing for a Variant, else the type's initial value.</summary>
-		private static object OmittedArgument(RuntimeParameter rp, Type type)
+		internal static object OmittedArgument(RuntimeParameter rp, Type type)
 		{
 			if (rp != null && !rp.IsOptional)
 			{

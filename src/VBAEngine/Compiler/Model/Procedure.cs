@@ -1017,13 +1017,19 @@ namespace VBAEngine.Compiler.Model
                 }
                 else
                 {
-                    // The argument array is one longer than args because slot 0 holds the runtime
-                    // object. For example, two user arguments give a three-element array.
-                    vbaArgs = new object[args.Length + 1];
+                    // Slot 0 holds the runtime object, then one slot per parameter. Omitted
+                    // trailing Optional parameters get what a VBA caller passes: the default,
+                    // Missing for a Variant without one, else the type's initial value.
+                    ParameterInfo[] ps = this.Method.Method.GetParameters();
+                    vbaArgs = new object[Math.Max(args.Length + 1, ps.Length)];
                     //first argument is runtime object
                     vbaArgs[0] = this.GetModule().Runtime;
                     //second argument is first argument of this procedure
                     args.CopyTo(vbaArgs, 1);
+                    for (int i = args.Length + 1; i < ps.Length; i++)
+                    {
+                        vbaArgs[i] = VBAEngine.Interop.ComUtil.OmittedArgument(this.Method.GetRuntimeParameter(i), ps[i].ParameterType);
+                    }
                 }
 
                 try
