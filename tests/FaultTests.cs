@@ -7,6 +7,46 @@ namespace VBAEngine.Tests
     public class FaultTests
     {
         const string NL = "\n";
+        const string P = "Public Name As String\r\nPublic Age As Integer\r\nPrivate Sub Class_Terminate()\r\n  Debug.Print \"t\" & Name\r\nEnd Sub\r\n";
+
+        static string Class(string name, string body)
+        {
+            return "VERSION 1.0 CLASS\r\nBEGIN\r\n  MultiUse = -1\r\nEND\r\nAttribute VB_Name = \"" + name + "\"\r\n" + body;
+        }
+
+        [Fact]
+        public void ByValObjectParametersAndDynamicArrayElementsHoldTheirOwnReferences()
+        {
+            string main = "Sub R(ByVal x As P)\r\n  Set x = New P: x.Name = \"in\"\r\nEnd Sub\r\n" +
+                "Sub N(ByVal x As Object, ByVal v As Variant)\r\n  Set x = Nothing: Set v = Nothing\r\nEnd Sub\r\n" +
+                "Sub Main()\r\n  Dim p As New P, a() As P, i As Integer\r\n  p.Name = \"p\": R p: N p, p\r\n" +
+                "  ReDim a(1 To 3)\r\n  For i = 1 To 3: Set a(i) = New P: a(i).Name = \"a\" & i: Next\r\n" +
+                "  ReDim Preserve a(1 To 2)\r\n  Debug.Print p.Name\r\n  Erase a\r\n  Debug.Print \"end\"\r\nEnd Sub\r\n";
+            string output = VbaRunner.Run("Main", "P.cls", Class("P", P), "Module1.bas", main);
+            Assert.Equal("tin" + NL + "ta3" + NL + "p" + NL + "ta1" + NL + "ta2" + NL + "end" + NL + "tp" + NL, output);
+        }
+
+        [Fact]
+        public void LateBoundAssignmentToATypedFieldConvertsTheValue()
+        {
+            string main = "Sub Main()\r\n  Dim p As New P, o As Object, e As String\r\n  Set o = p\r\n  On Error Resume Next\r\n" +
+                "  o.Age = \"abc\": e = Err.Number: Err.Clear\r\n  o.Age = 70000: e = e & Err.Number\r\n  o.Age = \"12\"\r\n" +
+                "  Debug.Print e; TypeName(p.Age); p.Age\r\nEnd Sub\r\n";
+            Assert.Equal("136Integer 12 " + NL + "t" + NL, VbaRunner.Run("Main", "P.cls", Class("P", P), "Module1.bas", main));
+        }
+
+        [Fact]
+        public void ADefaultMemberCallIsFollowedByAMemberAndCreatesAnAsNewObject()
+        {
+            string cart = Class("Cart", "Public Property Get Item(k) As P\r\nAttribute Item.VB_UserMemId = 0\r\n" +
+                "  Dim q As New P: q.Name = k: Set Item = q\r\nEnd Property\r\n");
+            string main = "Sub Main()\r\n  Dim cart As New Cart, c As New Collection, d As New Collection\r\n" +
+                "  Debug.Print cart(\"x\").Name\r\n  On Error Resume Next\r\n" +
+                "  Debug.Print c(\"missing\")\r\n  Debug.Print Err.Number: Err.Clear\r\n  Debug.Print d(1)\r\n  Debug.Print Err.Number\r\nEnd Sub\r\n";
+            string output = VbaRunner.Capture(() => HostTests.HostProject(VbaRunner.NewEnvironment(),
+                "P.cls", Class("P", "Public Name As String\r\n"), "Cart.cls", cart, "Module1.bas", main).FindProcedure("Main").Execute(new object[0]));
+            Assert.Equal("x" + NL + " 5 " + NL + " 9 " + NL, output);
+        }
 
         [Fact]
         public void AnObjectValueIsLetThroughItsDefaultMember()

@@ -237,6 +237,10 @@ namespace VBARuntime.Model
         #endregion
 
         #region reference counting
+        /// <summary>End unwinds the running procedures: the objects they let go end without Class_Terminate.</summary>
+        [ThreadStatic]
+        internal static bool Ending;
+
         public void AddRef()
         {
             refCount++;
@@ -260,7 +264,8 @@ namespace VBARuntime.Model
             terminating = true;
             try
             {
-                CallMethod(formId != null ? FORM_EVENTS_NAME + "_Terminate" : RuntimeProject.CLASS_TERMINATOR_INNER_NAME);
+                if (!Ending)
+                    CallMethod(formId != null ? FORM_EVENTS_NAME + "_Terminate" : RuntimeProject.CLASS_TERMINATOR_INNER_NAME);
             }
             finally
             {

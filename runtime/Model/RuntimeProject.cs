@@ -63,6 +63,7 @@ namespace VBARuntime.Model
         {
             if (executingDepth++ > 0)
                 return false;
+            RuntimeModuleBase.Ending = false;
             previousActiveProject = environment.ActiveProject;
             environment.ActiveProject = this;
             RuntimeVBAEnvironment.EnterExecuting();

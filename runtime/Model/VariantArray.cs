@@ -155,10 +155,12 @@ namespace VBARuntime.Model
         public void ReDim(int[] lowerBounds, int[] upperBounds, VariantTypeCode code)
         {
             int[] oldLength;
+            Array old = data;
             if (code != VariantTypeCode.NONE)
                 elementType = code;
             Redimension(typeof(Variant), lowerBounds, upperBounds, false, out oldLength);
             Initialise();
+            Release(old, 0);
         }
 
         /// <summary>ReDim Preserve: the elements that still fit keep their values.</summary>
@@ -174,6 +176,14 @@ namespace VBARuntime.Model
                 for (int i = 0; i < Math.Min(old.Length, data.Length); i++)
                     Items[i] = Variant.GetByVal(((Variant[])old)[i]);
             Initialise();
+            Release(old, data.Length);
+        }
+
+        /// <summary>Lets go of the objects that the elements of a dropped store from start on hold.</summary>
+        private static void Release(Array old, int start)
+        {
+            for (int i = start; old != null && i < old.Length; i++)
+                VBAObjectManager.ReleaseRef(((Variant[])old)[i]);
         }
 
         /// <summary>Erase of a fixed-size array: every element back to its default.</summary>
@@ -183,16 +193,20 @@ namespace VBARuntime.Model
                 return;
             Variant d = DefaultElement();
             for (int i = 0; i < Items.Length; i++)
-                Items[i].SetValue(d);
+                Items[i].SetValueWithRefCounter(d);
         }
 
         /// <summary>Erase of a dynamic array: the store is released.</summary>
         public void EraseResizableArray()
         {
+            Array old = data;
             if (isFixed)
                 EraseFixSizeArray();
             else
+            {
                 Free();
+                Release(old, 0);
+            }
         }
 
         /// <summary>The elements in storage (For Each) order, by value.</summary>

@@ -129,7 +129,10 @@ namespace VBARuntime.Runtime
             while (ex is TargetInvocationException && ex.InnerException != null)
                 ex = ex.InnerException;
             if (ex is VBARuntimeEndException)
+            {
+                RuntimeModuleBase.Ending = true;
                 throw ex;
+            }
             var module = thisModule as RuntimeModuleBase;
             VBARuntimeException vex = ToVBAException(ex, module, line);
             RuntimeProject project = module == null ? null : module.GetProject();

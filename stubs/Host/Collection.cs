@@ -27,6 +27,8 @@ namespace VBAStubs
     public class Collection : _Collection, IEnumerable, IVBAComObject
     {
         private readonly List<KeyValuePair<string, Variant>> items = new List<KeyValuePair<string, Variant>>();
+        // any spelling of a key -> the key as held in items (found there by reference)
+        private readonly Dictionary<string, string> keys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private int refCount;
 
         /// <summary>An omitted optional argument arrives as Missing, or as its default (Empty).</summary>
@@ -41,10 +43,10 @@ namespace VBAStubs
             int i;
             if (index.GetTypeCode() == VariantTypeCode.String)
             {
-                i = items.FindIndex(p => p.Key != null && string.Equals(p.Key, index.StringValue(), StringComparison.CurrentCultureIgnoreCase));
-                if (i < 0)
+                string key;
+                if (!keys.TryGetValue(index.StringValue(), out key))
                     VBARuntimeException.ThrowException(5);
-                return i;
+                return items.FindIndex(p => ReferenceEquals(p.Key, key));
             }
             i = index.ToLong() - 1;
             if (i < 0 || i >= items.Count)
@@ -65,7 +67,7 @@ namespace VBAStubs
                 if (Key.GetTypeCode() != VariantTypeCode.String)
                     VBARuntimeException.ThrowException(13);
                 key = Key.StringValue();
-                if (items.Exists(p => p.Key != null && string.Equals(p.Key, key, StringComparison.CurrentCultureIgnoreCase)))
+                if (keys.ContainsKey(key))
                     VBARuntimeException.ThrowException(457);
             }
             if (IsGiven(Before) && IsGiven(After))
@@ -74,6 +76,8 @@ namespace VBAStubs
             Variant value = Variant.CloneVariant(Item);
             VBAObjectManager.AddRef(value);
             items.Insert(at, new KeyValuePair<string, Variant>(key, value));
+            if (key != null)
+                keys.Add(key, key);
         }
 
         public int Count()
@@ -85,6 +89,8 @@ namespace VBAStubs
         {
             int i = IndexOf(Index);
             Variant value = items[i].Value;
+            if (items[i].Key != null)
+                keys.Remove(items[i].Key);
             items.RemoveAt(i);
             VBAObjectManager.ReleaseRef(value);
         }
@@ -117,6 +123,7 @@ namespace VBAStubs
         {
             List<KeyValuePair<string, Variant>> held = new List<KeyValuePair<string, Variant>>(items);
             items.Clear();
+            keys.Clear();
             foreach (KeyValuePair<string, Variant> p in held)
                 VBAObjectManager.ReleaseRef(p.Value);
         }

@@ -379,7 +379,8 @@ namespace VBAEngine.Interop
 			}
 			else if (field.FieldType == typeof(Variant))
 			{
-				value = Variant.CloneVariant(value);
+				// the value takes the variable's declared type, which its initial value (in a new instance) has
+				value = Variant.Convert(Variant.CloneVariant(value), ((Variant)field.GetValue(Activator.CreateInstance(m.GetType()))).GetTypeCode());
 				VBAObjectManager.AddRef(value);
 				VBAObjectManager.ReleaseRef(current);
 				field.SetValue(m, value);

@@ -574,6 +574,7 @@ namespace VBAEngine.Compiler.Model
                 Parameter.GenerateLoadThisIL(g);
                 g.CallVirtual(SymbolExtensions.GetMethodInfo<RuntimeModuleBase>(c => c.AddRef()));
             }
+            GenerateByValParameterRefIL(g, true);
             
             if (this.GetDeclaredType() != null)
             {
@@ -587,6 +588,7 @@ namespace VBAEngine.Compiler.Model
             g.BeginFinallyBlock();
             g.BeginExceptionBlock(node);
             g.CleanVariable(GetChildren(Procedure.CATEGORY_VARIABLE), resultVariable, node);
+            GenerateByValParameterRefIL(g, false);
             g.BeginCatchBlock(typeof(System.Exception));
             // The error handling policy variable exists only when the body declared one. Otherwise
             // 0 is passed as the policy.
@@ -623,6 +625,22 @@ namespace VBAEngine.Compiler.Model
                 resultVariable.GenerateLoadIL(g, null, null, LoadParameterType.Default, node);
             }
             g.AfterGenerate();
+        }
+        /// <summary>
+        /// A ByVal parameter that can hold an object counts its own reference while the procedure
+        /// runs, so Set x = ... inside lets go of the callee's reference, not the caller's.
+        /// </summary>
+        void GenerateByValParameterRefIL(ILGenerator g, bool addRef)
+        {
+            foreach (Parameter p in Parameters)
+            {
+                DeclaredTypeCode code = p.GetDeclaredType().GetTypeCode();
+                if (!p.UsesByRefRuntimeType() && (code == DeclaredTypeCode.Variant || code == DeclaredTypeCode.Object || code == DeclaredTypeCode.Class))
+                {
+                    g.LoadArgument(p.GetParameterIndex() + 1);
+                    g.CallStatic(addRef ? ReflectionHelpers.VBAObjectManager_AddRef : ReflectionHelpers.VBAObjectManager_ReleaseRef);
+                }
+            }
         }
         void GenerateILInner(ILGenerator g)
         {

@@ -525,6 +525,16 @@ namespace VBAEngine.Compiler.Model
 						g.CallStatic(ReflectionHelpers.Variant_ChangeByRefType);
 						currentDataDeclType = currentDeclType;
 					}
+					else if (autoInstanciation && !currentDeclType.IsArray())
+					{
+						// x(args) on an As New object: the object is made before its default member is called
+						using (new AutoInstanceVariableGenerator(g, currentDeclType, sourceLocation))
+						{
+							addressLoader(g, sourceLocation);
+							g.CallStatic(ReflectionHelpers.Variant_ChangeByRefType);
+						}
+						currentDataDeclType = GenerateLoadIndexIL(g, currentDeclType, argList, sourceLocation, forByRefParameter, autoInstanciation);
+					}
 					else
 					{
 						valueLoader(g, sourceLocation);

@@ -59,6 +59,12 @@ namespace VBAEngine.Compiler.Model.Node
                 // 左辺式を解決する
                 var leftExpression = GetChildLExpressionNode().GetResolvedEntity() as IMemberAccessEntity;
                 EnsureNotNull(leftExpression, StaticSemanticsError.Unexpected);
+                // x(args).Member with x an object of a class: the arguments went to its default member, bound late
+                if (GetChildLExpressionNode() is IndexExpressionNode && (leftExpression is Variable || leftExpression is Parameter)
+                    && ((IEntity)leftExpression).GetDeclaredType().GetTypeCode() == DeclaredTypeCode.Class)
+                {
+                    leftExpression = new ComEntity((IEntity)leftExpression, ScopeNameImpl.GetDefaultMemberName(), null, false);
+                }
 
                 // メンバを解決する
                 IEntity resolvedEntity = leftExpression.ResolveMember(rightName, BindingContext.Default/*省略時の静的エントリを使用する*/);
