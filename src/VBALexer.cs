@@ -490,6 +490,19 @@ public partial class VBALexer : Lexer {
 		    return true;
 		}
 		
+		/// <summary>
+		/// Whether the '#' at the current position marks the file number of a file statement
+		/// (Print #1, 2# is file number 1 and the Double 2#, not the date #1, 2#).
+		/// </summary>
+		public bool FileNumberStart()
+		{
+		    int i = -1;
+		    string word = "";
+		    while (IsWSC(input.LA(i))) i--;
+		    while (input.LA(i) >= 'a' && input.LA(i) <= 'z') word = (char)input.LA(i--) + word;
+		    return input.LA(i) != '.' && Array.IndexOf(new[] { "print", "write", "input", "get", "put", "seek", "lock", "unlock", "close", "width" }, word) >= 0;
+		}
+		
 		public bool IsLineTerminatingChar(int ch)
 		{
 		    switch (ch)

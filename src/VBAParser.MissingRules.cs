@@ -7093,7 +7093,8 @@ partial class VBAParser
 			}
 			} finally { DebugExitSubRule(125); }
 
-			// A broken line ends the loop or the leader: skip it (SkipBrokenLines) and go on with the next lines.
+			// A broken line ends the loop or the leader: skip it (SkipBrokenLines) and go on with the next lines,
+			// unless nothing was consumed (End Sub inside an unclosed Do or While is left to the enclosing rules).
 			if (state.backtracking == 0 && (state.syntaxErrors > leaderErrors || AtBrokenLine()))
 			{
 				if (state.syntaxErrors == leaderErrors)
@@ -7103,7 +7104,7 @@ partial class VBAParser
 					ReportError(re);
 					adaptor.AddChild(root_0, SkipBrokenLines(input.Index, re));
 				}
-				if (!AtProcedureStart(input)) adaptor.AddChild(root_0, statement_block_inner().Tree);
+				if (!AtProcedureStart(input) && input.Index > statement_block_inner_StartIndex) adaptor.AddChild(root_0, statement_block_inner().Tree);
 			}
 
 

@@ -162,6 +162,36 @@ namespace VBAEngine.Tests
                 "IntegerLongDoubleSingleCurrencyDoubleLongDate" + NL + "say \"hi\" 1 ab 3 " + NL + " 0 TrueFalse 2  8  3  2020  4 " + NL, output);
         }
 
+        [Fact]
+        public void OpenBlocksBrokenProcedureEndsStrayLinesAndModuleErrorsNameTheirModuleAndEditorLine()
+        {
+            foreach (var bad in new[] {
+                Tuple.Create("Sub Main()\r\n  Do\r\n    i = i + 1\r\nEnd Sub\r\n", "SyntaxError: Module=U: Procedure=Main: Line=2:"),
+                Tuple.Create("Sub Main()\r\n  While i < 3\r\n    i = i + 1\r\nEnd Sub\r\n", "SyntaxError: Module=U: Procedure=Main: Line=2:"),
+                Tuple.Create("Sub A()\r\nEnd Sub\r\nSub Main()\r\n  Debug.Print \"a\"\r\n", "SyntaxError: Module=U: Line=3:"),
+                Tuple.Create("Sub A()\r\nEnd Sub\r\nElse\r\nSub Main()\r\nEnd Sub\r\n", "SyntaxError: Module=U: Line=3:"),
+                Tuple.Create("Sub Main()\r\nEnd Sub\r\nEnd If\r\n", "SyntaxError: Module=U: Line=3:"),
+                Tuple.Create("Dim n As Long\r\nDim n As Long\r\nSub Main()\r\nEnd Sub\r\n", "DuplicatedName: Module=U: Line=2:") })
+            {
+                Project project = VbaRunner.CreateProject(VbaRunner.NewEnvironment(), "U.bas", "Attribute VB_Name = \"U\"\r\n" + bad.Item1);
+                var log = new System.IO.StringWriter();
+                Assert.Throws<StaticSemanticsException>(() => project.CompileMacros()).WriteTo(log);
+                Assert.StartsWith("Compile Error: " + bad.Item2, log.ToString());
+            }
+        }
+
+        [Fact]
+        public void AFileNumberBeforeADoubleWithTypeSuffixIsNoDateLiteral()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vba" + Guid.NewGuid().ToString("N"));
+            Project project = VbaRunner.CreateProject(VbaRunner.NewEnvironment(), "F.bas", "Sub Main()\r\n  Open \"" + path + "\" For Output As #1\r\n  Print #1, 2#\r\n  Print #1, 7, 2#\r\n  Close #1\r\n" +
+                "  Open \"" + path + "\" For Binary As #1\r\n  Seek #1, 3#\r\n  Debug.Print Seek(1); #1/2/2000# = DateSerial(2000, 1, 2)\r\n  Close #1\r\nEnd Sub\r\nSub Far()\r\n  Seek #1, 3000000000#\r\nEnd Sub\r\n");
+            project.CompileMacros();
+            Assert.Equal(" 3 True" + NL, VbaRunner.Capture(() => project.FindProcedure("Main").Execute(new object[0])));
+            Assert.Equal(" 2 \r\n 7             2 \r\n", System.IO.File.ReadAllText(path));
+            System.IO.File.Delete(path);
+        }
+
         const string CC = "Attribute VB_Name = \"CC\"\r\n#Const DEBUG_ON = 1\r\n#Const LEVEL = DEBUG_ON + 2\r\n#If LEVEL = 3 Then\r\nConst K = \"level3\"\r\n#Else\r\nConst K = \"other\"\r\n#End If\r\n" +
             "Sub Main()\r\n  Debug.Print K\r\n#If DEBUG_ON Then\r\n  #If LEVEL > 5 Then\r\n  Debug.Print \"WRONG\"\r\n  #ElseIf LEVEL = 3 Then\r\n  Debug.Print \"nested elseif\"\r\n  #Else\r\n  Debug.Print \"WRONG\"\r\n  #End If\r\n" +
             "#Else\r\n  this is not code (\r\n#End If\r\n#If VBA7 And Not Mac Then\r\n  Debug.Print \"VBA7\"\r\n#End If\r\n" +

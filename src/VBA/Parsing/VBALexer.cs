@@ -116,12 +116,13 @@ using ANTLR3 = Antlr.Runtime;
                             throw nvae_d7s3;
                         }
                     }
+                    // A date, unless the '#' follows the keyword of a file statement (FileNumberStart).
                     else if ((LA7_1 == '\t' || (LA7_1 >= '\u000B' && LA7_1 <= '\u000C') || LA7_1 == '\u0019' || LA7_1 == ' ' ||
                               LA7_1 == 133 || LA7_1 == 5760 || LA7_1 == 6158 || (LA7_1 >= 8192 && LA7_1 <= 8202) ||
                               LA7_1 == 8239 || LA7_1 == 8287 || LA7_1 == 12288 ||
                               (LA7_1 >= '0' && LA7_1 <= '9') || LA7_1 == 'j' || LA7_1 == 'f' || LA7_1 == 'm' || LA7_1 == 'a' ||
                               LA7_1 == 's' || LA7_1 == 'o' || LA7_1 == 'n' || LA7_1 == 'd')
-                             && EvaluatePredicate(synpred6_VBA_fragment))
+                             && !FileNumberStart() && EvaluatePredicate(synpred6_VBA_fragment))
                     {
                         alt7 = 6;
                     }

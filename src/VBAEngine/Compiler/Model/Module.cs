@@ -459,8 +459,9 @@ namespace VBAEngine.Compiler.Model
 		//=====================================================================
 		private void CheckErrNode(ITree node, bool inProcedure)
 		{
-			// Everything beneath a function body counts as inside a procedure. Errors there are
-			// logged only, and they do not make the whole module invalid.
+			// Everything beneath the code section (TOKEN_FUNCTION_BODY is MODULE_CODE_SECTION) counts
+			// as inside a procedure. Errors there are logged only, and they do not make the whole
+			// module invalid; the procedure reports them.
 			if (node.Type == TOKEN_FUNCTION_BODY) {
 				inProcedure = true;
 			}
@@ -478,8 +479,9 @@ namespace VBAEngine.Compiler.Model
 				});
 				
 				// When several errors lie outside procedures, the last one visited is the one
-				// reported.
-				if (!inProcedure) {	// プロシージャ外のエラー
+				// reported. An error node that stands in the code section itself, in place of a
+				// procedure (one broken at its end) or for lines between procedures, is outside them.
+				if (!inProcedure || node.Parent.Type == TOKEN_FUNCTION_BODY) {	// プロシージャ外のエラー
 					this.moduleParseError = node as CommonErrorNode;
 				}
 			}

@@ -401,18 +401,21 @@ namespace VBAEngine.Compiler.Model
                 Module module = null;
                 if (common != null)
                 {
+                    // As in the message path, a module-scoped node names its module; a procedure's
+                    // module comes from the procedure's parent.
+                    module = common.GetCurrentScope() as Module;
                     var procedure = common.GetCurrentScope() as Procedure;
                     if (procedure != null)
                     {
-                        // Unlike the message path, the module here comes from the procedure's
-                        // parent, and a module-scoped node gets no Module field and logs the inner
-                        // line as the user line.
                         module = procedure.GetParent() as Module;
-                        if (module != null)
-                        {
-                            text.Append(": Module=");
-                            text.Append(module.GetName());
-                        }
+                    }
+                    if (module != null)
+                    {
+                        text.Append(": Module=");
+                        text.Append(module.GetName());
+                    }
+                    if (procedure != null)
+                    {
                         text.Append(": Procedure=");
                         text.Append(procedure.GetName());
                     }

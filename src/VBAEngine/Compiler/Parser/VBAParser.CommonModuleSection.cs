@@ -410,8 +410,10 @@ using VBAEngine.Compiler.Model.Node;
                     this.ReportError(re);
                     // Other rules call Recover and return an error node; this one skips ahead to
                     // the next procedure and reruns the loop instead. One bad stretch therefore
-                    // does not end parsing of the module, and no error node is added for it.
+                    // does not end parsing of the module; it stays in the section as an error node.
+                    IToken skipped = input.LT(1);
                     RecoverToNextProcedure(input, re);
+                    stream_procedural_module_code_element.Add(this.adaptor.ErrorNode(input, skipped, input.LT(-1), re));
                     continue;
                 }
                 finally
@@ -557,9 +559,11 @@ using VBAEngine.Compiler.Model.Node;
                 catch (RecognitionException re)
                 {
                     this.ReportError(re);
-                    // Recovery moves input to the next procedure; continue then restarts the
-                    // element loop from there.
+                    // Recovery moves input to the next procedure, the skipped stretch stays as an
+                    // error node, and continue restarts the element loop from there.
+                    IToken skipped = input.LT(1);
                     RecoverToNextProcedure(input, re);
+                    stream_class_module_code_element.Add(this.adaptor.ErrorNode(input, skipped, input.LT(-1), re));
                     continue;
                 }
                 finally
