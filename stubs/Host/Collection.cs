@@ -28,7 +28,7 @@ namespace VBAStubs
     {
         private readonly List<KeyValuePair<string, Variant>> items = new List<KeyValuePair<string, Variant>>();
         // any spelling of a key -> the key as held in items (found there by reference)
-        private readonly Dictionary<string, string> keys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, string> keys = new Dictionary<string, string>(StringComparer.CurrentCultureIgnoreCase);
         private int refCount;
 
         /// <summary>An omitted optional argument arrives as Missing, or as its default (Empty).</summary>

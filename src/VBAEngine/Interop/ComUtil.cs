@@ -36,6 +36,8 @@ namespace VBAEngine.Interop
 		private static readonly List<string> guidList = new List<string>();
 		private static readonly Dictionary<int, string> comObjectNames = new Dictionary<int, string>();
 		private static readonly Dictionary<Guid, Type> classCache = new Dictionary<Guid, Type>();
+		// members of .NET types by DISPID, found once per type
+		private static readonly Dictionary<KeyValuePair<Type, int>, MemberInfo[]> dispIdCache = new Dictionary<KeyValuePair<Type, int>, MemberInfo[]>();
 		// members of the interfaces classes implement, by DISPID; names of the implemented interfaces
 		private static readonly Dictionary<int, List<SimpleFuncDesc>> interfaceMembers = new Dictionary<int, List<SimpleFuncDesc>>();
 		private static readonly List<string> implementsNames = new List<string>();
@@ -581,6 +583,20 @@ namespace VBAEngine.Interop
 
 		/// <summary>Members of t or its interfaces carrying [DispId(dispId)].</summary>
 		private static MemberInfo[] FindMembers(Type t, int dispId)
+		{
+			MemberInfo[] cached;
+			var cacheKey = new KeyValuePair<Type, int>(t, dispId);
+			lock (dispIdCache)
+			{
+				if (!dispIdCache.TryGetValue(cacheKey, out cached))
+				{
+					dispIdCache[cacheKey] = cached = FindMembersUncached(t, dispId);
+				}
+			}
+			return cached;
+		}
+
+		private static MemberInfo[] FindMembersUncached(Type t, int dispId)
 		{
 			var found = new List<MemberInfo>();
 			var types = new List<Type>(t.GetInterfaces());
