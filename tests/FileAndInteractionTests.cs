@@ -131,6 +131,20 @@ namespace VBAEngine.Tests
         }
 
         [Fact]
+        public void DeclaredFunctionsTakeRecordsAndArrayElementsByAddress()
+        {
+            string output = Run("Type TimeVal\r\n  Sec As LongLong\r\n  USec As LongLong\r\nEnd Type\r\n" +
+                "Declare PtrSafe Function gettimeofday Lib 'libc.so.6' (ByRef tv As TimeVal, ByVal tz As LongPtr) As Long\r\n" +
+                "Declare PtrSafe Function memset Lib 'libc.so.6' (ByRef dest As Any, ByVal c As Long, ByVal n As LongPtr) As LongPtr\r\n" +
+                "Declare PtrSafe Function memcpy Lib 'libc.so.6' (ByRef dest As Any, ByRef src As Any, ByVal n As LongPtr) As LongPtr\r\n",
+                "  Dim tv As TimeVal, b(0 To 3) As Byte, la(1 To 4) As Long, lb(1 To 4) As Long\r\n" +
+                "  Debug.Print gettimeofday(tv, 0); tv.Sec > 1600000000; TypeName(tv.Sec)\r\n" +
+                "  memset b(0), 65, 4\r\n  lb(1) = 1: lb(2) = 2: lb(3) = 3: lb(4) = 4\r\n  memcpy la(1), lb(1), 16\r\n" +
+                "  Debug.Print StrConv(b, vbUnicode); la(1); la(2); la(3); la(4)");
+            Assert.Equal(" 0 TrueLongLong" + NL + "AAAA 1  2  3  4 " + NL, output);
+        }
+
+        [Fact]
         public void MsgBoxAndInputBoxOpenWindowsAndReturnTheAnswer()
         {
             var seen = new List<string>();
@@ -143,6 +157,11 @@ namespace VBAEngine.Tests
                 if (form == null || !answered.Add(form))
                     return;
                 seen.Add(form.Text);
+                if (form.Text == "Closed")
+                {
+                    form.Close();
+                    return;
+                }
                 var buttons = form.Controls.OfType<Button>().ToList();
                 TextBox box = form.Controls.OfType<TextBox>().FirstOrDefault();
                 if (box != null)
@@ -160,7 +179,7 @@ namespace VBAEngine.Tests
                 {
                     VBAEnvironment env = VbaRunner.NewEnvironment();
                     env.ApplicationName = "TestApp";
-                    VbaRunner.CreateProject(env, "Module1.bas", "Sub Main()\r\n  Debug.Print MsgBox(\"Save?\", vbYesNoCancel + vbQuestion, \"Ask\"); MsgBox(\"Plain\")\r\n" +
+                    VbaRunner.CreateProject(env, "Module1.bas", "Sub Main()\r\n  Debug.Print MsgBox(\"Save?\", vbYesNoCancel + vbQuestion, \"Ask\"); MsgBox(\"Plain\"); MsgBox(\"Esc\", , \"Closed\")\r\n" +
                         "  Debug.Print InputBox(\"Name?\", \"Who\", \"Bob\")\r\nEnd Sub\r\n").FindProcedure("Main").Execute(new object[0]);
                 });
             }
@@ -168,8 +187,8 @@ namespace VBAEngine.Tests
             {
                 timer.Dispose();
             }
-            Assert.Equal(" 7  1 " + NL + "Ann" + NL, output);
-            Assert.Equal(new[] { "Ask", "TestApp", "Who", "Bob" }, seen);
+            Assert.Equal(" 7  1  1 " + NL + "Ann" + NL, output);
+            Assert.Equal(new[] { "Ask", "TestApp", "Closed", "Who", "Bob" }, seen);
         }
     }
 }

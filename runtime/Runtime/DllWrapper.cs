@@ -62,13 +62,35 @@ namespace VBARuntime.Runtime
             args = args ?? new Variant[0];
             Type[] declared = new Type[args.Length], native = new Type[args.Length];
             object[] values = new object[args.Length];
+            VariantArray[] elements = new VariantArray[args.Length];
             for (int i = 0; i < args.Length; i++)
             {
                 Type t = argTypes[i];
-                bool byRef = t.IsByRef || t == typeof(ByRefAny) || t == typeof(ByRefObject);
-                declared[i] = t == typeof(TempByVal) || t == typeof(ByValAny) || t == typeof(ByRefAny) ? ValueType(args[i])
-                    : t == typeof(ByRefObject) || t == typeof(ByValObject) ? typeof(IntPtr) : t.IsByRef ? t.GetElementType() : t;
+                if (t == typeof(ByRefAny) && args[i].ObjectValue() is VariantArray a)
+                {
+                    // An array element As Any: a number goes with the elements after it, as they lie
+                    // in VBA's memory; a String, Variant or object element goes alone.
+                    VariantTypeCode code = a.ElementTypeCode;
+                    if (code == VariantTypeCode.String || code == VariantTypeCode.Variant || code == VariantTypeCode.Object)
+                        args[i] = ((Variant[])a.GetArrayObject())[0];
+                    else
+                        elements[i] = a;
+                }
+                bool byRef = t.IsByRef || t.IsArray || t == typeof(ByRefAny) || t == typeof(ByRefObject);
+                declared[i] = elements[i] != null ? ValueType(elements[i].GetItems()[0])
+                    : t == typeof(TempByVal) || t == typeof(ByValAny) || t == typeof(ByRefAny) ? ValueType(args[i])
+                    : t == typeof(ByRefObject) || t == typeof(ByValObject) ? typeof(IntPtr) : t.IsByRef || t.IsArray ? t.GetElementType() : t;
                 native[i] = NativeType(declared[i]);
+                if (elements[i] != null)
+                {
+                    Variant[] items = elements[i].GetItems();
+                    Array data = Array.CreateInstance(native[i], items.Length);
+                    for (int k = 0; k < items.Length; k++)
+                        data.SetValue(ToNative(items[k], declared[i]), k);
+                    native[i] = data.GetType();
+                    values[i] = data;
+                    continue;
+                }
                 if (byRef && native[i] != typeof(byte[]))
                     native[i] = native[i].MakeByRefType();
                 values[i] = ToNative(args[i], declared[i]);
@@ -89,7 +111,12 @@ namespace VBARuntime.Runtime
                 throw inner;
             }
             for (int i = 0; i < args.Length; i++)
-                if ((native[i].IsByRef || native[i] == typeof(byte[])) && values[i] != null)
+                if (elements[i] != null)
+                    for (int k = 0; k < elements[i].Length; k++)
+                        elements[i].SetElement(new[] { k }, FromNative(((Array)values[i]).GetValue(k), declared[i]), false);
+                else if (args[i].GetTypeCode() == VariantTypeCode.UserDefinedType)
+                    CopyRecord(args[i].ObjectValue(), values[i], false);
+                else if ((native[i].IsByRef || native[i] == typeof(byte[])) && values[i] != null)
                     args[i].SetValue(FromNative(values[i], declared[i]));
             if (retType == null)
                 return Variant.CreateEmpty();
@@ -124,6 +151,8 @@ namespace VBARuntime.Runtime
         /// <summary>A Variant as the value of a native parameter of the declared type.</summary>
         internal static object ToNative(Variant v, Type t)
         {
+            if (v.GetTypeCode() == VariantTypeCode.UserDefinedType)
+                return CopyRecord(v.ObjectValue(), Activator.CreateInstance(t), true);
             if (t == typeof(StringBuilder) || t == typeof(byte[]))
             {
                 string s = v.GetTypeCode() == VariantTypeCode.String ? v.StringValue() : v.ToString();
@@ -163,6 +192,26 @@ namespace VBARuntime.Runtime
             if (t == typeof(DateTime))
                 return Variant.CreateDate((double)value);
             return Variant.FromObject(value);
+        }
+
+        /// <summary>
+        /// Copies a record's members by name into its $External layout (toNative) or back, each
+        /// member keeping its type; returns the layout.
+        /// </summary>
+        private static object CopyRecord(object udt, object layout, bool toNative)
+        {
+            foreach (FieldInfo f in layout.GetType().GetFields())
+            {
+                FieldInfo m = udt.GetType().GetField(f.Name);
+                object v = m.GetValue(udt);
+                if (!(v is Variant))
+                    f.SetValue(layout, CopyRecord(v, f.GetValue(layout), toNative));
+                else if (toNative)
+                    f.SetValue(layout, ToNative((Variant)v, f.FieldType));
+                else
+                    m.SetValue(udt, Variant.Convert(FromNative(f.GetValue(layout), f.FieldType), ((Variant)v).GetTypeCode()));
+            }
+            return layout;
         }
 
         /// <summary>The P/Invoke method for a library, entry point and native signature.</summary>

@@ -31,8 +31,10 @@ namespace VBARuntime.Runtime.StandardFunction
         /// </summary>
         public static int MsgBox(Variant prompt, int buttons, Variant title, Variant helpFile, Variant context)
         {
-            return (int)MessageBox.Show(Variant.ToString(prompt), Text(title), (MessageBoxButtons)(buttons & 7),
+            int result = (int)MessageBox.Show(Variant.ToString(prompt), Text(title), (MessageBoxButtons)(buttons & 7),
                 (MessageBoxIcon)(buttons & 0x70), (MessageBoxDefaultButton)(buttons & 0x300), (MessageBoxOptions)(buttons & 0x180000));
+            // An OK-only box is answered vbOK however it is closed (Mono's gives Cancel for Esc).
+            return (buttons & 7) == 0 ? (int)VbMsgBoxResult.vbOK : result;
         }
 
         /// <summary>A prompt, a text box and OK/Cancel; Cancel gives "". Positions are in twips.</summary>

@@ -255,7 +255,7 @@ namespace VBAEngine.Compiler.Model
                     string name = rawtype.FullName + "$External";
                     // The generated "$External" struct must already be defined in the module
                     // builder; GetType with throwOnError set to true fails if it is not.
-                    ret = builder.GetType(name, true).MakeArrayType();
+                    ret = builder.GetType(name, true, false).MakeArrayType();
                 }
                 else if ((param.ParameterInfo.VariantType == VariantTypeCode.VTYPE_UNKNOWN))
                 {

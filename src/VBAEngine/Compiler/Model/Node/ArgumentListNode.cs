@@ -445,6 +445,17 @@ namespace VBAEngine.Compiler.Model.Node
 					// A String goes as a buffer the procedure may write into, which comes back.
 					GenerateElementIL(g, argument, type, GetLoadType(argument, true));
 				}
+				else if (given && parameterType.GetTypeCode() == DeclaredTypeCode.UDT)
+				{
+					// A record goes as a Variant holding it, which DllCall lays out as its $External type.
+					parameterType.GenerateParameterCoercionIL(g, argument.GenerateLoadIL(g, LoadParameterType.Default), argument);
+					g.CallStatic(typeof(Variant).GetMethod("CreateUDT"));
+				}
+				else if (given && parameter.ParameterInfo.IsAny && GetLoadType(argument, parameter.UsesByRefRuntimeType()) == LoadParameterType.ForByRef)
+				{
+					// An array element goes As Any as the elements from it to the end, as they lie in memory.
+					GenerateElementIL(g, argument, type, LoadParameterType.ForByRef | LoadParameterType.ConvertSubArray);
+				}
 				else if (given)
 				{
 					GenerateArgumentValueIL(g, parameter, argument, type, false);
