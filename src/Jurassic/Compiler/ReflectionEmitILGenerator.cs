@@ -1212,15 +1212,21 @@ namespace Jurassic.Compiler
             switch (Type.GetTypeCode(type))
             {
                 case TypeCode.Byte:
+                    this.generator.Emit(OpCodes.Ldelem_U1);
+                    break;
                 case TypeCode.SByte:
                     this.generator.Emit(OpCodes.Ldelem_I1);
                     break;
-                case TypeCode.Int16:
                 case TypeCode.UInt16:
+                    this.generator.Emit(OpCodes.Ldelem_U2);
+                    break;
+                case TypeCode.Int16:
                     this.generator.Emit(OpCodes.Ldelem_I2);
                     break;
-                case TypeCode.Int32:
                 case TypeCode.UInt32:
+                    this.generator.Emit(OpCodes.Ldelem_U4);
+                    break;
+                case TypeCode.Int32:
                     this.generator.Emit(OpCodes.Ldelem_I4);
                     break;
                 case TypeCode.Int64:
