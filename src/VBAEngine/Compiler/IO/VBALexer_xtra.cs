@@ -165,7 +165,19 @@ namespace VBAEngine.Compiler.IO
         private object EvaluateCCConstExpression(string cc_expr, bool followsThen)
         {
             // 余分なシングルクォートを除く
-            int comment = cc_expr.IndexOf('\'');
+            int comment = -1;
+            bool inString = false;
+            for (int i = 0; i < cc_expr.Length && comment < 0; i++)
+            {
+                if (cc_expr[i] == '"')
+                {
+                    inString = !inString;
+                }
+                else if (cc_expr[i] == '\'' && !inString)
+                {
+                    comment = i;
+                }
+            }
             if (comment >= 0)
             {
                 cc_expr = cc_expr.Substring(0, comment);
