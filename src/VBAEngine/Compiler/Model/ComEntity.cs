@@ -304,8 +304,8 @@ namespace VBAEngine.Compiler.Model {
                 System.Reflection.MethodBase exMeth = typeof(MacroErrInfoUtil).GetMethod("InfoLog");
                 g.CallStatic(exMeth);
             });
-            // Must be matched by PopExecutingProcedureInfo at the end of this method; the early
-            // return below for global objects leaves without it.
+            // Must be matched by PopExecutingProcedureInfo on every return from this method,
+            // including the early return below for global objects.
             g.AddExecutingProcedureInfo(sourceLocation);
 
             // A null stackDType means no target object was loaded, so the global object of the
@@ -361,6 +361,7 @@ namespace VBAEngine.Compiler.Model {
                 // When the parent is itself the global object, the object just loaded is the
                 // result, and no member call follows.
                 if(isGlobalObject) {
+                    g.PopExecutingProcedureInfo();
                     return this.GetDeclaredType();    // 実体が積まれている
                 }
             }
