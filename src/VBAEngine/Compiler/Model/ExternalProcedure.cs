@@ -636,6 +636,7 @@ namespace VBAEngine.Compiler.Model
                     g.StoreArrayElement(typeof(int));
                 }
                 g.LoadVariable(selfTargets);
+                g.ReleaseTemporaryVariable(selfTargets);
             }
 
             GetModule().GenerateLoadRuntimeModuleIL(g, node);
