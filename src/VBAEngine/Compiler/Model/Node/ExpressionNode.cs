@@ -346,8 +346,8 @@ namespace VBAEngine.Compiler.Model.Node
         /// </summary>
         public override IEntity GetResolvedEntity(BindingContext bindingContext)
         {
-            // Forwards with the default binding context, so the context passed in is not used.
-            return GetExpressionNode().GetResolvedEntity();
+            // Forwards with the binding context passed in.
+            return GetExpressionNode().GetResolvedEntity(bindingContext);
         }
 
         /// <summary>
