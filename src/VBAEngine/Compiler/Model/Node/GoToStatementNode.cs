@@ -191,9 +191,13 @@ namespace VBAEngine.Compiler.Model.Node
                 // GoSubリストに登録
                 if (-1 < resumptionLabelIndex)
                 {
-                    // The return index is pushed only after the range checks pass. The push
-                    // happens before the jump so that Return comes back here, even for a value of
-                    // 0.
+                    // The return index is pushed only after the range checks pass. A value of 0
+                    // runs no subroutine, so it skips the push. The push happens before the jump
+                    // so that Return comes back here.
+                    g.LoadVariable(onVal);
+                    g.LoadInt32(0);
+                    g.BranchIfEqual(resumptionPos);
+
                     g.LoadVariable(g.GoSubResumptionListVariable);
                     g.CastClass(typeof(Stack<int>));
                     g.LoadInt32(resumptionLabelIndex);
