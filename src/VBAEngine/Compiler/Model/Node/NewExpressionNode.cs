@@ -35,7 +35,7 @@ namespace VBAEngine.Compiler.Model.Node
             if (typeEntity == null)
             {
                 // Resolution is delegated to child 0 and cached. A COM alias type resolves to
-                // null, which the callers here do not check.
+                // null.
                 typeEntity = GetDefinedTypeExpressionNode().GetResolvedEntity();
             }
             return typeEntity;
@@ -51,7 +51,12 @@ namespace VBAEngine.Compiler.Model.Node
         //override ExpressionNode
         public override IDeclaredType GetDeclaredType()
         {
-            return GetResolvedEntity().GetDeclaredType();
+            IEntity entity = GetResolvedEntity();
+            if (entity == null)
+            {
+                throw new StaticSemanticsException(StaticSemanticsError.InvalidNew, this);
+            }
+            return entity.GetDeclaredType();
         }
 
         //override ExpressionNode
