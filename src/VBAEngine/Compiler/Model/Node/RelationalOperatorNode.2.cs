@@ -651,7 +651,8 @@ namespace VBAEngine.Compiler.Model.Node
                     {
                         #region LongLongValue
                         case DeclaredTypeCode.LongLongValue:
-                            g.CallStatic(ReflectionHelpers.Variant_CreateLong);
+                            g.Box(typeof(long));
+                            g.CallStatic(ReflectionHelpers.Variant_FromObject);
                             g.CallStatic(ReflectionHelpers.Variant_ToLong);
                             goto default;
                         #endregion
