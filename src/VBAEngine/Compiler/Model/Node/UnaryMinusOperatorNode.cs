@@ -149,8 +149,8 @@ namespace VBAEngine.Compiler.Model.Node
                 v = VBARuntime.Model.Variant.CreateDouble(-v.ToDouble());
                 return v.ToDate();
             }
-            // A string constant that cannot be read as a number folds to 0 rather than raising an
-            // error, so for example -"abc" folds to 0.
+            // A string constant that cannot be read as a number is reported as a type mismatch,
+            // so for example -"abc" does not fold.
             if (GetLeftExpressionNode().GetDeclaredType().GetTypeCode() == DeclaredTypeCode.StringValue)
             {
                 try
@@ -158,9 +158,9 @@ namespace VBAEngine.Compiler.Model.Node
                     var v = VBARuntime.Model.Variant.CreateString((string)ret);
                     ret = -v.ToDouble();
                 }
-                catch (Exception)
+                catch (VBARuntimeException)
                 {
-                    ret = 0;
+                    throw new StaticSemanticsException(StaticSemanticsError.TypeMismatch, this);
                 }
             }
             else
