@@ -21,14 +21,9 @@ namespace VBAEngine.Compiler.Model
 				setProc.DoGenerateSetIL(g, argList, valueNode, sourceLocation);
 				return;
 			}
-			// If there is no category 8 sibling but a category 6 sibling exists, the method falls
-			// through. The assignment is accepted and no code is emitted. Only when neither
-			// sibling exists is it an error.
-			PropertyProcedure getProc = this.GetOtherProcedure(6);
-			if (getProc == null)
-			{
-				throw new StaticSemanticsException(StaticSemanticsError.InvalidProperty, sourceLocation);
-			}
+			// If there is no category 8 sibling, the assignment is an error whether or not a
+			// category 6 sibling exists.
+			throw new StaticSemanticsException(StaticSemanticsError.InvalidProperty, sourceLocation);
 		}
 		internal override void GenerateLetILInner(ILGenerator g, IDeclaredType stackDType, IArgumentListILGenerator argList, IExpressionILGenerator valueNode, CommonNode sourceLocation)
 		{
@@ -38,10 +33,11 @@ namespace VBAEngine.Compiler.Model
 				letProc.DoGenerateLetIL(g, argList, valueNode, sourceLocation);
 				return;
 			}
-			// Same rule as the object assignment path: when only the category 6 sibling exists,
-			// the assignment is accepted and emits nothing.
+			// Same rule as the object assignment path, except that a category 6 sibling returning an
+			// object may take the value through that object's default member: that stays accepted.
 			PropertyProcedure getProc = this.GetOtherProcedure(6);
-			if (getProc == null)
+			DeclaredTypeCode getType = (getProc == null || getProc.GetDeclaredType() == null) ? DeclaredTypeCode.Variant : getProc.GetDeclaredType().GetTypeCode();
+			if (getType != DeclaredTypeCode.Object && getType != DeclaredTypeCode.ObjectValue && getType != DeclaredTypeCode.Class)
 			{
 				throw new StaticSemanticsException(StaticSemanticsError.InvalidProperty, sourceLocation);
 			}
