@@ -20,14 +20,14 @@ namespace VBAEngine.Compiler.Model.StandardLibrary
         }
 
         /// <summary>
-        /// When WindowStyle is omitted, the compiler supplies the default 6.
+        /// When WindowStyle is omitted, the compiler supplies the default 2.
         /// </summary>
         protected override EntityCollection CreateParameters(CommonNode sourceLocation)
         {
             return new EntityCollection()
                    {
                        new Parameter(this, "PathName", DeclaredType.GetVariantType()),
-                       new Parameter(this, "WindowStyle", DeclaredType.GetLongValueType(), 6)
+                       new Parameter(this, "WindowStyle", DeclaredType.GetLongValueType(), 2)
                    };
         }
 
