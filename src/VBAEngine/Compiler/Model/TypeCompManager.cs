@@ -71,9 +71,9 @@ namespace VBAEngine.Compiler.Model
 
             if (null != internalResolver)
             {
-                // The reference name must not be null here, and a second library with the same
+                // A missing reference name is treated as empty, and a second library with the same
                 // name keeps the first entry.
-                string typeLibKey = tlb.referenceName.ToLower() + ".";
+                string typeLibKey = (tlb.referenceName ?? string.Empty).ToLower() + ".";
 
                 if (!rootTypeComps.ContainsKey(typeLibKey))
                 {
