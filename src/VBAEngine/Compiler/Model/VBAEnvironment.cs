@@ -231,6 +231,7 @@ namespace VBAEngine.Compiler.Model
 
 		public virtual void Dispose()
 		{
+			GC.SuppressFinalize(this);
 			if (Runtime != null)
 			{
 				// Global objects and the form global object are released before the runtime itself
@@ -568,6 +569,9 @@ namespace VBAEngine.Compiler.Model
 		/// </summary>
 		public void DeleteProject(Project project)
 		{
+			// Read before Dispose: disposing the project removes it from the runtime, which clears
+			// ActiveProject when it is the active one.
+			RuntimeProject runActivePrj = (Runtime == null) ? null : Runtime.ActiveProject;
 			RemoveChild(CATEGORY_PROJECT, project, false);
 			project.Dispose();
             // The GUID list is kept while the active project is still running a procedure, because
@@ -575,12 +579,8 @@ namespace VBAEngine.Compiler.Model
             // that case the flag stays set and Dispose clears it later.
             if (Projects.Count == 0) {
                 bool needsClearGUIDList = true;
-                Project activeProject = GetActiveProject();
-                if (activeProject != null) {
-                    RuntimeProject runActivePrj = activeProject.Runtime;
-                    if (runActivePrj != null && runActivePrj.ExecutingProcedure) {
-                        needsClearGUIDList = false;
-                    }
+                if (runActivePrj != null && runActivePrj.ExecutingProcedure) {
+                    needsClearGUIDList = false;
                 }
                 if (needsClearGUIDList && initializedGUIDList) {
                     ComUtil.ClearGUIDList();
