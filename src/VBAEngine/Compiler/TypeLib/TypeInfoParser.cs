@@ -119,8 +119,9 @@ namespace VBAEngine.Compiler.TypeLib
                 this.TypeComp = typeComp;
             }
 
-            // Name, guid and interfaceGuid are not cleared here; they keep the last parsed values
+            // Name and guid are not cleared here; they keep the last parsed values
             // until the next parse overwrites them.
+            this.interfaceGuid = Guid.Empty;
             this.aliasDeclaredType = null;
         }
 
