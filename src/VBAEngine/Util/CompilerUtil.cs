@@ -70,7 +70,7 @@ namespace VBAEngine.Util
                 // The stack trace goes to standard error before rethrowing, so it is logged even
                 // when the caller catches the exception.
                 Console.Error.WriteLine(ex.StackTrace);
-                throw ex;
+                throw;
             }
         }
 
