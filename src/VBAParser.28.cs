@@ -143,7 +143,6 @@ public partial class VBAParser : Parser
 		}
 		finally
 		{
-			DebugExitRule(GrammarFileName, "case_else_clause");
 			// Memoizes only under backtracking, matching the lookup condition above.
 			if ( !failed && state.backtracking > 0 ) { Memoize(input, 181, case_else_clause_StartIndex); }
 		}
