@@ -142,12 +142,22 @@ namespace VBAEngine.Tests
                 "Sub Unhandled()",
                 "  GoSub X",
                 "X: Return",
+                "End Sub",
+                "Sub OnZero()",
+                "  On Error GoTo EH",
+                "  On 0 GoSub X",
+                "  Debug.Print \"after\"",
+                "  Return",
+                "  Exit Sub",
+                "X: Return",
+                "EH: Debug.Print \"EH\"; Err.Number",
                 "End Sub");
             Assert.Equal("EH 3 " + NL, VbaRunner.Run("Trapped", "Subs.bas", module));
             Assert.Equal("next 3 " + NL, VbaRunner.Run("Skipped", "Subs.bas", module));
             var e = Assert.Throws<VBARuntimeException>(() => VbaRunner.Run("Unhandled", "Subs.bas", module));
             Assert.Equal(3, e.Number);
             Assert.Equal(19, e.Line);
+            Assert.Equal("after" + NL + "EH 3 " + NL, VbaRunner.Run("OnZero", "Subs.bas", module));
         }
 
         [Fact]

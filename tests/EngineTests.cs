@@ -61,6 +61,10 @@ namespace VBAEngine.Tests
                 "  l.C.Value = 5\r\n  Set o = l.C\r\n  Debug.Print o.Value; TypeOf o Is Counter\r\n  Set o = Nothing\r\n  Set l.C = Nothing\r\nEnd Sub\r\n";
             string output = VbaRunner.Run("Main", "Counter.cls", cls, "Listener.cls", listener, "Module1.bas", main);
             Assert.Equal(" 10 " + NL + "changed 5 " + NL + " 5 True" + NL + "bye" + NL, output);
+            string readOnly = "VERSION 1.0 CLASS\r\nBEGIN\r\n  MultiUse = -1\r\nEND\r\nAttribute VB_Name = \"Fixed\"\r\n" +
+                "Public Property Get Size() As Long\r\n  Size = 3\r\nEnd Property\r\n";
+            var e = Assert.Throws<StaticSemanticsException>(() => VbaRunner.Run("Main", "Fixed.cls", readOnly, "Module1.bas", "Sub Main()\r\n  Dim f As New Fixed\r\n  f.Size = 9\r\nEnd Sub\r\n"));
+            Assert.Equal(StaticSemanticsError.InvalidProperty, e.CauseError);
         }
     }
 }

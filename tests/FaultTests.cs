@@ -77,8 +77,8 @@ namespace VBAEngine.Tests
         {
             string output = VbaRunner.Main(
                 "  Dim q As LongLong, r As LongLong\r\n  q = 3000000000^: r = 5\r\n" +
-                "  Debug.Print q + 0; q - 4; q * r; q + r; TypeName(q + 1)");
-            Assert.Equal(" 3000000000  2999999996  15000000000  3000000005 LongLong" + NL, output);
+                "  Debug.Print q + 0; q - 4; q * r; q + r; TypeName(q + 1); Not 5^");
+            Assert.Equal(" 3000000000  2999999996  15000000000  3000000005 LongLong-6 " + NL, output);
             var e = Assert.Throws<VBARuntimeException>(() => VbaRunner.Main("  Dim q As LongLong\r\n  q = 9223372036854775807^\r\n  q = q + 1"));
             Assert.Equal(6, e.Number);
         }

@@ -102,6 +102,8 @@ namespace VBAEngine.Tests
                 "  Debug.Print TWICE; Red; Shade.Blue; s; p.Name; p.Age; q.Name; \"[\" & p.Code & \"]\"; y; LBound(a); LBound(Array(1))\r\n" +
                 "  Debug.Print NextId + NextId; \"abc\" = \"ABC\"; InStr(\"xAbc\", \"ab\"); \"ABC\" Like \"a*\"\r\nEnd Sub\r\n");
             Assert.Equal(" 6  0  6  6 Ann 2 Bob[ABC] 2  1  1 " + NL + " 3 True 2 True" + NL, output);
+            var e = Assert.Throws<VBAEngine.Compiler.Model.StaticSemanticsException>(() => Module("Const C = -\"abc\"\r\nSub Main()\r\n  Debug.Print C\r\nEnd Sub\r\n"));
+            Assert.Equal(VBAEngine.Compiler.Model.StaticSemanticsError.TypeMismatch, e.CauseError);
         }
 
         [Fact]

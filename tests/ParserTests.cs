@@ -210,6 +210,7 @@ namespace VBAEngine.Tests
                 project.FindProcedure("Main").Execute(new object[0]);
             });
             Assert.Equal("level3" + NL + "nested elseif" + NL + "VBA7" + NL + "proj6" + NL, output);
+            Assert.Equal("match" + NL, VbaRunner.Run("Main", "CC2.bas", "#Const S = \"it's\" ' comment\r\nSub Main()\r\n#If S = \"it's\" Then\r\n  Debug.Print \"match\"\r\n#End If\r\nEnd Sub\r\n"));
         }
 
         [Fact]
