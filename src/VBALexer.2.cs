@@ -24,7 +24,7 @@ public partial class VBALexer
 				int LA12_1 = input.LA(1);
 				// These two token values are the same set that mSIGN accepts, so the sign stays
 				// optional here and is consumed inline without calling mSIGN.
-				if(LA12_1 == Cdate_ || LA12_1 == Cdec_)
+				if(LA12_1 == '+' || LA12_1 == '-')
 				{
 					alt12 = 1;
 				}
@@ -57,7 +57,7 @@ public partial class VBALexer
 		{
 			// Accepts any single character whose value lies in this inclusive range. Anything else
 			// is a mismatch.
-			if ((input.LA(1) >= ENGLISH_MONTH_NAME && input.LA(1) <= ENUM_MEMBER))
+			if ((input.LA(1) >= 'd' && input.LA(1) <= 'e'))
 			{
 				input.Consume();
 				state.failed = false;
@@ -85,7 +85,7 @@ public partial class VBALexer
 	{
 		try
 		{
-			if (input.LA(1) == Cdate_ || input.LA(1) == Cdec_)
+			if (input.LA(1) == '+' || input.LA(1) == '-')
 			{
 				input.Consume();
 				state.failed = false;
@@ -109,7 +109,7 @@ public partial class VBALexer
 		try
 		{
 			// Exactly one character from this three-value set makes up the whole suffix.
-			if (input.LA(1) == CP932_EXCEPTION || input.LA(1) == CP932_INITIAL_EXCEPTION || input.LA(1) == DBCS_WHITESPACE)
+			if (input.LA(1) == '!' || input.LA(1) == '#' || input.LA(1) == '@')
 			{
 				input.Consume();
 				state.failed = false;
@@ -152,7 +152,7 @@ public partial class VBALexer
 						// This character set recurs in every loop of this file. If it is changed,
 						// change every copy, including the wider test in mDATE_VALUE, or padding
 						// will be accepted in some places and rejected in others.
-						if ((LA14_0 == 9 || (LA14_0 >= Addressof_ && LA14_0 <= Alias_) || LA14_0 == 25 || LA14_0 == 32 || LA14_0 == 133 || LA14_0 == 5760 || LA14_0 == 6158 || (LA14_0 >= 8192 && LA14_0 <= 8202) || LA14_0 == 8239 || LA14_0 == 8287 || LA14_0 == 12288))
+						if ((LA14_0 == 9 || (LA14_0 >= '\u000B' && LA14_0 <= '\u000C') || LA14_0 == 25 || LA14_0 == 32 || LA14_0 == 133 || LA14_0 == 5760 || LA14_0 == 6158 || (LA14_0 >= 8192 && LA14_0 <= 8202) || LA14_0 == 8239 || LA14_0 == 8287 || LA14_0 == 12288))
 						{
 							alt14 = 1;
 						}
@@ -190,7 +190,7 @@ public partial class VBALexer
 					try
 					{
 						int LA15_0 = input.LA(1);
-						if ((LA15_0 == 9 || (LA15_0 >= Addressof_ && LA15_0 <= Alias_) || LA15_0 == 25 || LA15_0 == 32 || LA15_0 == 133 || LA15_0 == 5760 || LA15_0 == 6158 || (LA15_0 >= 8192 && LA15_0 <= 8202) || LA15_0 == 8239 || LA15_0 == 8287 || LA15_0 == 12288))
+						if ((LA15_0 == 9 || (LA15_0 >= '\u000B' && LA15_0 <= '\u000C') || LA15_0 == 25 || LA15_0 == 32 || LA15_0 == 133 || LA15_0 == 5760 || LA15_0 == 6158 || (LA15_0 >= 8192 && LA15_0 <= 8202) || LA15_0 == 8239 || LA15_0 == 8287 || LA15_0 == 12288))
 						{
 							alt15 = 1;
 						}
@@ -278,7 +278,7 @@ public partial class VBALexer
 						try
 						{
 							int LA17_0 = input.LA(1);
-							if ((LA17_0 == 9 || (LA17_0 >= Addressof_ && LA17_0 <= Alias_) || LA17_0 == 25 || LA17_0 == 32 || LA17_0 == 133 || LA17_0 == 5760 || LA17_0 == 6158 || (LA17_0 >= 8192 && LA17_0 <= 8202) || LA17_0 == 8239 || LA17_0 == 8287 || LA17_0 == 12288))
+							if ((LA17_0 == 9 || (LA17_0 >= '\u000B' && LA17_0 <= '\u000C') || LA17_0 == 25 || LA17_0 == 32 || LA17_0 == 133 || LA17_0 == 5760 || LA17_0 == 6158 || (LA17_0 >= 8192 && LA17_0 <= 8202) || LA17_0 == 8239 || LA17_0 == 8287 || LA17_0 == 12288))
 							{
 								alt17 = 1;
 							}
@@ -350,7 +350,7 @@ public partial class VBALexer
 					// This test is wider than the padding set. It also admits the Cdbl_ to Cdec_
 					// range and 47, so a separator character can begin the optional third part as
 					// well as padding can.
-					if ((LA18_0 == 9 || (LA18_0 >= Addressof_ && LA18_0 <= Alias_) || LA18_0 == 25 || LA18_0 == 32 || (LA18_0 >= Cdbl_ && LA18_0 <= Cdec_) || LA18_0 == 47 || LA18_0 == 133 || LA18_0 == 5760 || LA18_0 == 6158 || (LA18_0 >= 8192 && LA18_0 <= 8202) || LA18_0 == 8239 || LA18_0 == 8287 || LA18_0 == 12288))
+					if ((LA18_0 == 9 || (LA18_0 >= '\u000B' && LA18_0 <= '\u000C') || LA18_0 == 25 || LA18_0 == 32 || (LA18_0 >= ',' && LA18_0 <= '-') || LA18_0 == 47 || LA18_0 == 133 || LA18_0 == 5760 || LA18_0 == 6158 || (LA18_0 >= 8192 && LA18_0 <= 8202) || LA18_0 == 8239 || LA18_0 == 8287 || LA18_0 == 12288))
 					{
 						alt18 = 1;
 					}
@@ -373,7 +373,7 @@ public partial class VBALexer
 	}
 
 	/// <summary>
-	/// The first character decides the branch. A character in the Circle_ to Currency_ range starts
+	/// The first character decides the branch. A digit '0'..'9' starts
 	/// a decimal literal, and one of eight lowercase letters starts a month name. Any other
 	/// character has no viable alternative.
 	/// </summary>
@@ -386,7 +386,7 @@ public partial class VBALexer
 			try
 			{
 				int LA20_0 = input.LA(1);
-				if (((LA20_0 >= Circle_ && LA20_0 <= Currency_)))
+				if (((LA20_0 >= '0' && LA20_0 <= '9')))
 				{
 					alt20 = 1;
 				}
@@ -444,7 +444,7 @@ public partial class VBALexer
 			try
 			{
 				int LA21_0 = input.LA(1);
-				if (((LA21_0 >= Circle_ && LA21_0 <= Currency_)))
+				if (((LA21_0 >= '0' && LA21_0 <= '9')))
 				{
 					alt21 = 1;
 				}
@@ -499,7 +499,7 @@ public partial class VBALexer
 			try
 			{
 				int LA22_0 = input.LA(1);
-				if (((LA22_0 >= Circle_ && LA22_0 <= Currency_)))
+				if (((LA22_0 >= '0' && LA22_0 <= '9')))
 				{
 					alt22 = 1;
 				}
@@ -578,7 +578,7 @@ public partial class VBALexer
 						try
 						{
 							int LA23_0 = input.LA(1);
-							if ((LA23_0 == 9 || (LA23_0 >= Addressof_ && LA23_0 <= Alias_) || LA23_0 == 25 || LA23_0 == 32 || LA23_0 == 133 || LA23_0 == 5760 || LA23_0 == 6158 || (LA23_0 >= 8192 && LA23_0 <= 8202) || LA23_0 == 8239 || LA23_0 == 8287 || LA23_0 == 12288))
+							if ((LA23_0 == 9 || (LA23_0 >= '\u000B' && LA23_0 <= '\u000C') || LA23_0 == 25 || LA23_0 == 32 || LA23_0 == 133 || LA23_0 == 5760 || LA23_0 == 6158 || (LA23_0 >= 8192 && LA23_0 <= 8202) || LA23_0 == 8239 || LA23_0 == 8287 || LA23_0 == 12288))
 							{
 								alt23 = 1;
 							}
@@ -624,7 +624,7 @@ public partial class VBALexer
 						try
 						{
 							int LA24_0 = input.LA(1);
-							if ((LA24_0 == 9 || (LA24_0 >= Addressof_ && LA24_0 <= Alias_) || LA24_0 == 25 || LA24_0 == 32 || LA24_0 == 133 || LA24_0 == 5760 || LA24_0 == 6158 || (LA24_0 >= 8192 && LA24_0 <= 8202) || LA24_0 == 8239 || LA24_0 == 8287 || LA24_0 == 12288))
+							if ((LA24_0 == 9 || (LA24_0 >= '\u000B' && LA24_0 <= '\u000C') || LA24_0 == 25 || LA24_0 == 32 || LA24_0 == 133 || LA24_0 == 5760 || LA24_0 == 6158 || (LA24_0 >= 8192 && LA24_0 <= 8202) || LA24_0 == 8239 || LA24_0 == 8287 || LA24_0 == 12288))
 							{
 								alt24 = 1;
 							}
@@ -666,7 +666,7 @@ public partial class VBALexer
 						try
 						{
 							int LA25_0 = input.LA(1);
-							if ((LA25_0 == 9 || (LA25_0 >= Addressof_ && LA25_0 <= Alias_) || LA25_0 == 25 || LA25_0 == 32 || LA25_0 == 133 || LA25_0 == 5760 || LA25_0 == 6158 || (LA25_0 >= 8192 && LA25_0 <= 8202) || LA25_0 == 8239 || LA25_0 == 8287 || LA25_0 == 12288))
+							if ((LA25_0 == 9 || (LA25_0 >= '\u000B' && LA25_0 <= '\u000C') || LA25_0 == 25 || LA25_0 == 32 || LA25_0 == 133 || LA25_0 == 5760 || LA25_0 == 6158 || (LA25_0 >= 8192 && LA25_0 <= 8202) || LA25_0 == 8239 || LA25_0 == 8287 || LA25_0 == 12288))
 							{
 								alt25 = 1;
 							}

@@ -604,10 +604,10 @@ public partial class VBALexer : Lexer {
     	        // to the bare word, the other to the bracketed form. Any other character is an
     	        // error, or a silent failure while backtracking.
     	        int LA2_0 = input.LA(1);
-    	        if ( (LA2_0 == Else_) ) {
+    	        if ( (LA2_0 == 'o') ) {
     	            alt2 = 1;
     	        }
-    	        else if ( (LA2_0 == Defsng_) ) {
+    	        else if ( (LA2_0 == '[') ) {
     	            alt2 = 2;
     	        }
     
@@ -703,7 +703,7 @@ public partial class VBALexer : Lexer {
     	    	    {
     	    	        int LA1_0 = input.LA(1);
     
-    	    	        if ( ((LA1_0 >= '\u0000' && LA1_0 <= '\t') || (LA1_0 >= Addressof_ && LA1_0 <= Alias_) || (LA1_0 >= Any_ && LA1_0 <= Defstr_) || (LA1_0 >= Dim_ && LA1_0 <= '\u2027') || (LA1_0 >= '\u202A' && LA1_0 <= '\uFFFF')) ) 
+    	    	        if ( ((LA1_0 >= '\u0000' && LA1_0 <= '\t') || (LA1_0 >= '\u000B' && LA1_0 <= '\u000C') || (LA1_0 >= '\u000E' && LA1_0 <= '\\') || (LA1_0 >= '^' && LA1_0 <= '\u2027') || (LA1_0 >= '\u202A' && LA1_0 <= '\uFFFF')) ) 
     	    	        {
     	    	            alt1 = 1;
     	    	        }
@@ -779,7 +779,7 @@ public partial class VBALexer : Lexer {
     	{
     	    {
     	        // Every identifier goes through the Japanese character rules. That set also covers
-    	        // the Latin ranges bounded by Double_..Exit_, so plain Latin names are accepted
+    	        // the Latin letters 'a'..'z', so plain Latin names are accepted
     	        // here.
     	        mJAPANESE_IDENTIFIER();
     	        if (state.failed) return;
@@ -798,7 +798,7 @@ public partial class VBALexer : Lexer {
     	try 
     	{
     	    // Only a single character is consumed here. Repetition has to come from the caller.
-    	    if ( (input.LA(1) >= Double_ && input.LA(1) <= Exit_) ) 
+    	    if ( (input.LA(1) >= 'a' && input.LA(1) <= 'z') ) 
     	    {
     	        input.Consume();
     	        state.failed = false;
@@ -824,9 +824,9 @@ public partial class VBALexer : Lexer {
     {
     	try 
     	{
-    	    // The continuation set is the first-character set widened by Circle_..Currency_ and
-    	    // Do_. A character from those extras can appear only after the first position.
-    	    if ( (input.LA(1) >= Circle_ && input.LA(1) <= Currency_) || input.LA(1) == Do_ || (input.LA(1) >= Double_ && input.LA(1) <= Exit_) ) 
+    	    // The continuation set is the first-character set widened by the digits '0'..'9' and
+    	    // '_'. A character from those extras can appear only after the first position.
+    	    if ( (input.LA(1) >= '0' && input.LA(1) <= '9') || input.LA(1) == '_' || (input.LA(1) >= 'a' && input.LA(1) <= 'z') ) 
     	    {
     	        input.Consume();
     	        state.failed = false;
@@ -862,7 +862,7 @@ public partial class VBALexer : Lexer {
     	            {
     	                int LA2_0 = input.LA(1);
 
-    	                if ( ((LA2_0 >= Circle_ && LA2_0 <= Currency_) || LA2_0 == Do_ || (LA2_0 >= Double_ && LA2_0 <= Exit_) || (LA2_0 >= FRACTIONAL_DIGITS && LA2_0 <= Fix_) || (LA2_0 >= For_ && LA2_0 <= Imp_) || LA2_0 == Inputb_ || LA2_0 == Integer_ || (LA2_0 >= LEFT_DATE_VALUE && LA2_0 <= LETTER_SPEC) || (LA2_0 >= LONG && LA2_0 <= LONGLONG) || (LA2_0 >= Lenb_ && LA2_0 <= Like_) || (LA2_0 >= Optional_ && LA2_0 <= '\u167F') || (LA2_0 >= '\u1681' && LA2_0 <= '\u180D') || (LA2_0 >= '\u180F' && LA2_0 <= '\u1FFF') || (LA2_0 >= '\u200B' && LA2_0 <= '\u2017') || (LA2_0 >= '\u201A' && LA2_0 <= '\u201B') || (LA2_0 >= '\u201E' && LA2_0 <= '\u2024') || (LA2_0 >= '\u2027' && LA2_0 <= '\u202E') || (LA2_0 >= '\u2030' && LA2_0 <= '\u2031') || (LA2_0 >= '\u2034' && LA2_0 <= '\u205E') || (LA2_0 >= '\u2060' && LA2_0 <= '\u2102') || (LA2_0 >= '\u2104' && LA2_0 <= '\u221D') || (LA2_0 >= '\u221F' && LA2_0 <= '\u2224') || (LA2_0 >= '\u2226' && LA2_0 <= '\u2233') || (LA2_0 >= '\u2235' && LA2_0 <= '\u225F') || (LA2_0 >= '\u2261' && LA2_0 <= '\u2265') || (LA2_0 >= '\u2268' && LA2_0 <= '\u263F') || LA2_0 == '\u2641' || (LA2_0 >= '\u2643' && LA2_0 <= '\u2FFF') || (LA2_0 >= '\u3001' && LA2_0 <= '\u3007') || (LA2_0 >= '\u3012' && LA2_0 <= '\u3013') || (LA2_0 >= '\u3016' && LA2_0 <= '\u309A') || (LA2_0 >= '\u309D' && LA2_0 <= '\u30FA') || (LA2_0 >= '\u30FC' && LA2_0 <= '\uF8EF') || (LA2_0 >= '\uF8F4' && LA2_0 <= '\uFF00') || LA2_0 == '\uFF02' || LA2_0 == '\uFF07' || (LA2_0 >= '\uFF10' && LA2_0 <= '\uFF19') || (LA2_0 >= '\uFF21' && LA2_0 <= '\uFF3A') || (LA2_0 >= '\uFF41' && LA2_0 <= '\uFF5A') || (LA2_0 >= '\uFF5F' && LA2_0 <= '\uFF64') || (LA2_0 >= '\uFFA0' && LA2_0 <= '\uFFDF') || LA2_0 == '\uFFE2' || LA2_0 == '\uFFE4' || (LA2_0 >= '\uFFE6' && LA2_0 <= '\uFFFF')) ) 
+    	                if ( ((LA2_0 >= '0' && LA2_0 <= '9') || LA2_0 == '_' || (LA2_0 >= 'a' && LA2_0 <= 'z') || (LA2_0 >= '\u0081' && LA2_0 <= '\u0084') || (LA2_0 >= '\u0086' && LA2_0 <= '\u00A0') || LA2_0 == '\u00A4' || LA2_0 == '\u00A7' || (LA2_0 >= '\u00AB' && LA2_0 <= '\u00AC') || (LA2_0 >= '\u00B5' && LA2_0 <= '\u00B6') || (LA2_0 >= '\u00BB' && LA2_0 <= '\u00BE') || (LA2_0 >= '\u0100' && LA2_0 <= '\u167F') || (LA2_0 >= '\u1681' && LA2_0 <= '\u180D') || (LA2_0 >= '\u180F' && LA2_0 <= '\u1FFF') || (LA2_0 >= '\u200B' && LA2_0 <= '\u2017') || (LA2_0 >= '\u201A' && LA2_0 <= '\u201B') || (LA2_0 >= '\u201E' && LA2_0 <= '\u2024') || (LA2_0 >= '\u2027' && LA2_0 <= '\u202E') || (LA2_0 >= '\u2030' && LA2_0 <= '\u2031') || (LA2_0 >= '\u2034' && LA2_0 <= '\u205E') || (LA2_0 >= '\u2060' && LA2_0 <= '\u2102') || (LA2_0 >= '\u2104' && LA2_0 <= '\u221D') || (LA2_0 >= '\u221F' && LA2_0 <= '\u2224') || (LA2_0 >= '\u2226' && LA2_0 <= '\u2233') || (LA2_0 >= '\u2235' && LA2_0 <= '\u225F') || (LA2_0 >= '\u2261' && LA2_0 <= '\u2265') || (LA2_0 >= '\u2268' && LA2_0 <= '\u263F') || LA2_0 == '\u2641' || (LA2_0 >= '\u2643' && LA2_0 <= '\u2FFF') || (LA2_0 >= '\u3001' && LA2_0 <= '\u3007') || (LA2_0 >= '\u3012' && LA2_0 <= '\u3013') || (LA2_0 >= '\u3016' && LA2_0 <= '\u309A') || (LA2_0 >= '\u309D' && LA2_0 <= '\u30FA') || (LA2_0 >= '\u30FC' && LA2_0 <= '\uF8EF') || (LA2_0 >= '\uF8F4' && LA2_0 <= '\uFF00') || LA2_0 == '\uFF02' || LA2_0 == '\uFF07' || (LA2_0 >= '\uFF10' && LA2_0 <= '\uFF19') || (LA2_0 >= '\uFF21' && LA2_0 <= '\uFF3A') || (LA2_0 >= '\uFF41' && LA2_0 <= '\uFF5A') || (LA2_0 >= '\uFF5F' && LA2_0 <= '\uFF64') || (LA2_0 >= '\uFFA0' && LA2_0 <= '\uFFDF') || LA2_0 == '\uFFE2' || LA2_0 == '\uFFE4' || (LA2_0 >= '\uFFE6' && LA2_0 <= '\uFFFF')) ) 
     	                {
     	                    alt2 = 1;
     	                }
@@ -908,7 +908,7 @@ public partial class VBALexer : Lexer {
     	    // This set must stay a subset of the continuation set in mJAPANESE_IDENTIFIER.
     	    // Otherwise a character could start an identifier but not continue one, and the token
     	    // would split in two.
-    	    if ( (input.LA(1) >= Double_ && input.LA(1) <= Exit_) || (input.LA(1) >= FRACTIONAL_DIGITS && input.LA(1) <= Fix_) || (input.LA(1) >= For_ && input.LA(1) <= Imp_) || input.LA(1) == Inputb_ || input.LA(1) == Integer_ || (input.LA(1) >= LEFT_DATE_VALUE && input.LA(1) <= LETTER_SPEC) || (input.LA(1) >= LONG && input.LA(1) <= LONGLONG) || (input.LA(1) >= Lenb_ && input.LA(1) <= Like_) || (input.LA(1) >= Optional_ && input.LA(1) <= '\u167F') || (input.LA(1) >= '\u1681' && input.LA(1) <= '\u180D') || (input.LA(1) >= '\u180F' && input.LA(1) <= '\u1FFF') || (input.LA(1) >= '\u200B' && input.LA(1) <= '\u2017') || (input.LA(1) >= '\u201A' && input.LA(1) <= '\u201B') || (input.LA(1) >= '\u201E' && input.LA(1) <= '\u2024') || (input.LA(1) >= '\u2027' && input.LA(1) <= '\u202E') || (input.LA(1) >= '\u2030' && input.LA(1) <= '\u2031') || (input.LA(1) >= '\u2034' && input.LA(1) <= '\u205E') || (input.LA(1) >= '\u2060' && input.LA(1) <= '\u2102') || (input.LA(1) >= '\u2104' && input.LA(1) <= '\u221D') || (input.LA(1) >= '\u221F' && input.LA(1) <= '\u2224') || (input.LA(1) >= '\u2226' && input.LA(1) <= '\u2233') || (input.LA(1) >= '\u2235' && input.LA(1) <= '\u225F') || (input.LA(1) >= '\u2261' && input.LA(1) <= '\u2265') || (input.LA(1) >= '\u2268' && input.LA(1) <= '\u263F') || input.LA(1) == '\u2641' || (input.LA(1) >= '\u2643' && input.LA(1) <= '\u2FFF') || (input.LA(1) >= '\u3001' && input.LA(1) <= '\u3007') || (input.LA(1) >= '\u3012' && input.LA(1) <= '\u3013') || (input.LA(1) >= '\u3016' && input.LA(1) <= '\u309A') || (input.LA(1) >= '\u309D' && input.LA(1) <= '\u30FA') || (input.LA(1) >= '\u30FC' && input.LA(1) <= '\uF8EF') || (input.LA(1) >= '\uF8F4' && input.LA(1) <= '\uFF00') || input.LA(1) == '\uFF02' || input.LA(1) == '\uFF07' || (input.LA(1) >= '\uFF21' && input.LA(1) <= '\uFF3A') || (input.LA(1) >= '\uFF41' && input.LA(1) <= '\uFF5A') || (input.LA(1) >= '\uFF5F' && input.LA(1) <= '\uFF64') || (input.LA(1) >= '\uFFA0' && input.LA(1) <= '\uFFDF') || input.LA(1) == '\uFFE2' || input.LA(1) == '\uFFE4' || (input.LA(1) >= '\uFFE6' && input.LA(1) <= '\uFFFF') ) 
+    	    if ( (input.LA(1) >= 'a' && input.LA(1) <= 'z') || (input.LA(1) >= '\u0081' && input.LA(1) <= '\u0084') || (input.LA(1) >= '\u0086' && input.LA(1) <= '\u00A0') || input.LA(1) == '\u00A4' || input.LA(1) == '\u00A7' || (input.LA(1) >= '\u00AB' && input.LA(1) <= '\u00AC') || (input.LA(1) >= '\u00B5' && input.LA(1) <= '\u00B6') || (input.LA(1) >= '\u00BB' && input.LA(1) <= '\u00BE') || (input.LA(1) >= '\u0100' && input.LA(1) <= '\u167F') || (input.LA(1) >= '\u1681' && input.LA(1) <= '\u180D') || (input.LA(1) >= '\u180F' && input.LA(1) <= '\u1FFF') || (input.LA(1) >= '\u200B' && input.LA(1) <= '\u2017') || (input.LA(1) >= '\u201A' && input.LA(1) <= '\u201B') || (input.LA(1) >= '\u201E' && input.LA(1) <= '\u2024') || (input.LA(1) >= '\u2027' && input.LA(1) <= '\u202E') || (input.LA(1) >= '\u2030' && input.LA(1) <= '\u2031') || (input.LA(1) >= '\u2034' && input.LA(1) <= '\u205E') || (input.LA(1) >= '\u2060' && input.LA(1) <= '\u2102') || (input.LA(1) >= '\u2104' && input.LA(1) <= '\u221D') || (input.LA(1) >= '\u221F' && input.LA(1) <= '\u2224') || (input.LA(1) >= '\u2226' && input.LA(1) <= '\u2233') || (input.LA(1) >= '\u2235' && input.LA(1) <= '\u225F') || (input.LA(1) >= '\u2261' && input.LA(1) <= '\u2265') || (input.LA(1) >= '\u2268' && input.LA(1) <= '\u263F') || input.LA(1) == '\u2641' || (input.LA(1) >= '\u2643' && input.LA(1) <= '\u2FFF') || (input.LA(1) >= '\u3001' && input.LA(1) <= '\u3007') || (input.LA(1) >= '\u3012' && input.LA(1) <= '\u3013') || (input.LA(1) >= '\u3016' && input.LA(1) <= '\u309A') || (input.LA(1) >= '\u309D' && input.LA(1) <= '\u30FA') || (input.LA(1) >= '\u30FC' && input.LA(1) <= '\uF8EF') || (input.LA(1) >= '\uF8F4' && input.LA(1) <= '\uFF00') || input.LA(1) == '\uFF02' || input.LA(1) == '\uFF07' || (input.LA(1) >= '\uFF21' && input.LA(1) <= '\uFF3A') || (input.LA(1) >= '\uFF41' && input.LA(1) <= '\uFF5A') || (input.LA(1) >= '\uFF5F' && input.LA(1) <= '\uFF64') || (input.LA(1) >= '\uFFA0' && input.LA(1) <= '\uFFDF') || input.LA(1) == '\uFFE2' || input.LA(1) == '\uFFE4' || (input.LA(1) >= '\uFFE6' && input.LA(1) <= '\uFFFF') ) 
     	    {
     	        input.Consume();
     	        // Cleared after a successful consume so callers checking state.failed see success.
