@@ -250,11 +250,11 @@ public partial class VBAParser : Parser {
 		        // A following end of input (-1), As_, LineContinuation, WhiteSpaces, 410, 411, 414
 		        // or 421 selects the untyped rule; for example, a name followed by WhiteSpaces
 		        // goes to alternative 1.
-		        if ( (LA111_1 == -1 || LA111_1 == As_ || LA111_1 == LineContinuation || LA111_1 == WhiteSpaces || (LA111_1 >= 410 && LA111_1 <= 411) || LA111_1 == 414 || LA111_1 == 421) )
+		        if ( (LA111_1 == EOF || LA111_1 == As_ || LA111_1 == LineContinuation || LA111_1 == WhiteSpaces || (LA111_1 >= T__410 && LA111_1 <= T__411) || LA111_1 == T__414 || LA111_1 == T__421) )
 		        {
 		            alt111 = 1;
 		        }
-		        else if ( (LA111_1 == Sharp_ || (LA111_1 >= 406 && LA111_1 <= 409) || LA111_1 == 423 || LA111_1 == 427) )
+		        else if ( (LA111_1 == Sharp_ || (LA111_1 >= T__406 && LA111_1 <= T__409) || LA111_1 == T__423 || LA111_1 == T__427) )
 		        {
 		            // Sharp_, 406 to 409, 423 or 427 directly after the name selects the typed
 		            // rule instead.
@@ -273,17 +273,17 @@ public partial class VBAParser : Parser {
 		            throw nvae;
 		        }
 		    }
-		    else if ( (LA111_0 == 10 || LA111_0 == 12 || LA111_0 == 15 || (LA111_0 >= 23 && LA111_0 <= 24) || LA111_0 == 50 || LA111_0 == 53 || LA111_0 == 88 || LA111_0 == 120 || LA111_0 == 123 || LA111_0 == 144 || LA111_0 == 189 || LA111_0 == 193 || LA111_0 == 197 || (LA111_0 >= 214 && LA111_0 <= 217) || LA111_0 == 219 || LA111_0 == 226 || LA111_0 == 252 || LA111_0 == 258 || LA111_0 == 278 || LA111_0 == 280 || (LA111_0 >= 295 && LA111_0 <= 296) || LA111_0 == 300 || LA111_0 == 331 || LA111_0 == 341 || LA111_0 == 401) )
+		    else if ( (LA111_0 == Access_ || LA111_0 == Alias_ || LA111_0 == Append_ || (LA111_0 >= Base_ && LA111_0 <= Binary_) || LA111_0 == Clnglng_ || LA111_0 == Compare_ || LA111_0 == Deflnglng_ || LA111_0 == Error_ || LA111_0 == Explicit_ || LA111_0 == Go_ || LA111_0 == Lib_ || LA111_0 == Line_ || LA111_0 == Longlong_ || (LA111_0 >= Mid_ && LA111_0 <= Midb_dollar_) || LA111_0 == Module_ || LA111_0 == Name_ || LA111_0 == Object_ || LA111_0 == Output_ || LA111_0 == Property_ || LA111_0 == Ptrsafe_ || (LA111_0 >= Random_ && LA111_0 <= Read_) || LA111_0 == Reset_ || LA111_0 == Step_ || LA111_0 == Text_ || LA111_0 == Width_) )
 		    {
 		        int LA111_2 = input.LA(2);
 
 		        // The second-token test is identical to the identifier case, so both kinds of
 		        // first token are split the same way.
-		        if ( (LA111_2 == -1 || LA111_2 == As_ || LA111_2 == LineContinuation || LA111_2 == WhiteSpaces || (LA111_2 >= 410 && LA111_2 <= 411) || LA111_2 == 414 || LA111_2 == 421) )
+		        if ( (LA111_2 == EOF || LA111_2 == As_ || LA111_2 == LineContinuation || LA111_2 == WhiteSpaces || (LA111_2 >= T__410 && LA111_2 <= T__411) || LA111_2 == T__414 || LA111_2 == T__421) )
 		        {
 		            alt111 = 1;
 		        }
-		        else if ( (LA111_2 == Sharp_ || (LA111_2 >= 406 && LA111_2 <= 409) || LA111_2 == 423 || LA111_2 == 427) )
+		        else if ( (LA111_2 == Sharp_ || (LA111_2 >= T__406 && LA111_2 <= T__409) || LA111_2 == T__423 || LA111_2 == T__427) )
 		        {
 		            alt111 = 2;
 		        }

@@ -221,7 +221,7 @@ public partial class VBAParser : Parser
     		    {
     		        alt122 = 1;
     		    }
-    		    else if ( (LA122_0 == 10 || LA122_0 == 12 || LA122_0 == 15 || (LA122_0 >= Base_ && LA122_0 <= Binary_) || LA122_0 == Byref_ || LA122_0 == 50 || LA122_0 == 53 || LA122_0 == 88 || LA122_0 == Error_ || LA122_0 == Explicit_ || LA122_0 == 144 || LA122_0 == 158 || LA122_0 == 189 || LA122_0 == 193 || LA122_0 == 197 || (LA122_0 >= Mid_ && LA122_0 <= Midb_dollar_) || LA122_0 == 219 || LA122_0 == 226 || LA122_0 == 252 || LA122_0 == Optional_ || LA122_0 == 258 || LA122_0 == 278 || LA122_0 == 280 || (LA122_0 >= Random_ && LA122_0 <= Read_) || LA122_0 == 300 || LA122_0 == 331 || LA122_0 == 341 || LA122_0 == Width_) )
+    		    else if ( (LA122_0 == Access_ || LA122_0 == Alias_ || LA122_0 == Append_ || (LA122_0 >= Base_ && LA122_0 <= Binary_) || LA122_0 == Byref_ || LA122_0 == Clnglng_ || LA122_0 == Compare_ || LA122_0 == Deflnglng_ || LA122_0 == Error_ || LA122_0 == Explicit_ || LA122_0 == Go_ || LA122_0 == IdentifierToken || LA122_0 == Lib_ || LA122_0 == Line_ || LA122_0 == Longlong_ || (LA122_0 >= Mid_ && LA122_0 <= Midb_dollar_) || LA122_0 == Module_ || LA122_0 == Name_ || LA122_0 == Object_ || LA122_0 == Optional_ || LA122_0 == Output_ || LA122_0 == Property_ || LA122_0 == Ptrsafe_ || (LA122_0 >= Random_ && LA122_0 <= Read_) || LA122_0 == Reset_ || LA122_0 == Step_ || LA122_0 == Text_ || LA122_0 == Width_) )
     		    {
     		        alt122 = 2;
     		    }

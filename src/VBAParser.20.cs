@@ -406,7 +406,7 @@ public partial class VBAParser : Parser {
 				try { DebugEnterDecision(124, false);
 				int LA124_0 = input.LA(1);
 
-				if ((LA124_0==415))
+				if ((LA124_0==T__415))
 				{
 					alt124 = 1;
 				}

@@ -67,7 +67,7 @@ public partial class VBAParser : Antlr.Runtime.Parser
                     {
                         alt165 = 1;
                     }
-                    else if ((LA165_39 == 17 || LA165_39 == 191 || LA165_39 == 400 || LA165_39 == T__421))
+                    else if ((LA165_39 == As_ || LA165_39 == LineContinuation || LA165_39 == WhiteSpaces || LA165_39 == T__421))
                     {
                         // This set includes T__421, the '=' token that both item rules match
                         // later. For example, "x=1" has T__421 as its second token and so takes
@@ -91,12 +91,12 @@ public partial class VBAParser : Antlr.Runtime.Parser
                         throw nvae;
                     }
                 }
-                else if ((LA165_0 == 10 || LA165_0 == 12 || LA165_0 == 15 ||
-                          (LA165_0 >= Base_ && LA165_0 <= Binary_) || LA165_0 == 50 || LA165_0 == Compare_ || LA165_0 == 88 ||
-                          LA165_0 == 120 || LA165_0 == 123 || LA165_0 == 144 || LA165_0 == 189 || LA165_0 == 193 ||
-                          LA165_0 == 197 || (LA165_0 >= Mid_ && LA165_0 <= Midb_dollar_) || LA165_0 == 219 || LA165_0 == 226 ||
-                          LA165_0 == 252 || LA165_0 == 258 || LA165_0 == 278 || LA165_0 == 280 || (LA165_0 >= Random_ && LA165_0 <= Read_) ||
-                          LA165_0 == 300 || LA165_0 == 331 || LA165_0 == 341 || LA165_0 == Width_))
+                else if ((LA165_0 == Access_ || LA165_0 == Alias_ || LA165_0 == Append_ ||
+                          (LA165_0 >= Base_ && LA165_0 <= Binary_) || LA165_0 == Clnglng_ || LA165_0 == Compare_ || LA165_0 == Deflnglng_ ||
+                          LA165_0 == Error_ || LA165_0 == Explicit_ || LA165_0 == Go_ || LA165_0 == Lib_ || LA165_0 == Line_ ||
+                          LA165_0 == Longlong_ || (LA165_0 >= Mid_ && LA165_0 <= Midb_dollar_) || LA165_0 == Module_ || LA165_0 == Name_ ||
+                          LA165_0 == Object_ || LA165_0 == Output_ || LA165_0 == Property_ || LA165_0 == Ptrsafe_ || (LA165_0 >= Random_ && LA165_0 <= Read_) ||
+                          LA165_0 == Reset_ || LA165_0 == Step_ || LA165_0 == Text_ || LA165_0 == Width_))
                 {
                     // These other first-token types get exactly the same second-token test as
                     // IdentifierToken, so either item form accepts them in the name position.
@@ -107,7 +107,7 @@ public partial class VBAParser : Antlr.Runtime.Parser
                     {
                         alt165 = 1;
                     }
-                    else if ((LA165_40 == 17 || LA165_40 == 191 || LA165_40 == 400 || LA165_40 == T__421))
+                    else if ((LA165_40 == As_ || LA165_40 == LineContinuation || LA165_40 == WhiteSpaces || LA165_40 == T__421))
                     {
                         // Same set as for IdentifierToken, leading to untyped_name_const_item.
                         alt165 = 2;

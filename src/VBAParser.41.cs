@@ -101,7 +101,7 @@ public partial class VBAParser : Parser
 				{
 					// The optional lc rule is tried only when the next token type is 191;
 					// otherwise matching goes straight to token 416.
-					if (input.LA(1) == 191)
+					if (input.LA(1) == LineContinuation)
 					{
 						PushFollow(VBAParser.Follow._lc_in_l_expression17095);
 						AstParserRuleReturnScope<CommonTree, IToken> lc1 = lc();
@@ -173,7 +173,7 @@ public partial class VBAParser : Parser
 				// whitespace and token 411.
 				case 2:
 				{
-					if (input.LA(1) == 191)
+					if (input.LA(1) == LineContinuation)
 					{
 						PushFollow(VBAParser.Follow._lc_in_l_expression17140);
 						AstParserRuleReturnScope<CommonTree, IToken> lc2 = lc();
@@ -568,7 +568,7 @@ public partial class VBAParser : Parser
 					adaptor.AddChild(root, continuedToken406Tree);
 				}
 				// The trailing lc is consumed only when the next token type is 191.
-				if (input.LA(1) == 191)
+				if (input.LA(1) == LineContinuation)
 				{
 					PushFollow(VBAParser.Follow._lc_in_key_access17352);
 					AstParserRuleReturnScope<CommonTree, IToken> trailingLc = lc();

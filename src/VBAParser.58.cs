@@ -42,7 +42,7 @@ public partial class VBAParser : Parser {
 			// The token-type match is checked first and skips both trial parses. For example, if
 			// the next token type is 400, s becomes Any_ and neither synpred364_VBA_fragment nor
 			// synpred365_VBA_fragment is evaluated.
-			if ((LA229_1 == 191) || (LA229_1 == 400) || (LA229_1 == T__410))
+			if ((LA229_1 == LineContinuation) || (LA229_1 == WhiteSpaces) || (LA229_1 == T__410))
 				s = Any_;
 
 			else if ((EvaluatePredicate(synpred364_VBA_fragment))) {
@@ -75,7 +75,7 @@ public partial class VBAParser : Parser {
 			input.Rewind();
 
 			s = -1;
-			if ((LA229_2 == 191) || (LA229_2 == 400) || (LA229_2 == T__410))
+			if ((LA229_2 == LineContinuation) || (LA229_2 == WhiteSpaces) || (LA229_2 == T__410))
 				s = Any_;
 
 			else if ((EvaluatePredicate(synpred364_VBA_fragment))) {

@@ -59,7 +59,7 @@ public partial class VBAParser : Parser {
 			// The tests are inclusive ranges over token type numbers. For example, a token of type
 			// IdentifierToken falls in IdentifierToken..Int_ and sets alternative 1. A token
 			// outside every range that is not RemComment reaches the else branch.
-			if ((LA58_0 >= 9 && LA58_0 <= Attribute_) || (LA58_0 >= Base_ && LA58_0 <= Byval_) || (LA58_0 >= Call_ && LA58_0 <= Cverr_) ||
+			if ((LA58_0 >= Abs_ && LA58_0 <= Attribute_) || (LA58_0 >= Base_ && LA58_0 <= Byval_) || (LA58_0 >= Call_ && LA58_0 <= Cverr_) ||
 				(LA58_0 >= Date_ && LA58_0 <= Double_) || (LA58_0 >= Each_ && LA58_0 <= Enum_) || (LA58_0 >= Eqv_ && LA58_0 <= Explicit_) ||
 				(LA58_0 >= False_ && LA58_0 <= Fix_) || LA58_0 == For_ || (LA58_0 >= Friend_ && LA58_0 <= Function_) ||
 				(LA58_0 >= Get_ && LA58_0 <= Goto_) || (LA58_0 >= IdentifierToken && LA58_0 <= Int_) || (LA58_0 >= Integer_ && LA58_0 <= Is_) ||

@@ -41,7 +41,7 @@ public partial class VBAParser : Parser {
 				int LA65_0 = input.LA(1);
 				// Any of these token types selects the member form, and RemComment selects the
 				// comment form. The choice rests on this single token only.
-				if ((LA65_0==10||LA65_0==12||LA65_0==15||(LA65_0>=Base_ && LA65_0<=Binary_)||LA65_0==50||LA65_0==53||LA65_0==88||LA65_0==120||LA65_0==123||LA65_0==135||LA65_0==144||LA65_0==158||LA65_0==189||LA65_0==193||LA65_0==197||(LA65_0>=Mid_ && LA65_0<=Midb_dollar_)||LA65_0==219||LA65_0==226||LA65_0==252||LA65_0==258||LA65_0==278||LA65_0==280||(LA65_0>=Random_ && LA65_0<=Read_)||LA65_0==300||LA65_0==331||LA65_0==341||LA65_0==Width_)) {
+				if ((LA65_0==Access_||LA65_0==Alias_||LA65_0==Append_||(LA65_0>=Base_ && LA65_0<=Binary_)||LA65_0==Clnglng_||LA65_0==Compare_||LA65_0==Deflnglng_||LA65_0==Error_||LA65_0==Explicit_||LA65_0==ForeignName||LA65_0==Go_||LA65_0==IdentifierToken||LA65_0==Lib_||LA65_0==Line_||LA65_0==Longlong_||(LA65_0>=Mid_ && LA65_0<=Midb_dollar_)||LA65_0==Module_||LA65_0==Name_||LA65_0==Object_||LA65_0==Output_||LA65_0==Property_||LA65_0==Ptrsafe_||(LA65_0>=Random_ && LA65_0<=Read_)||LA65_0==Reset_||LA65_0==Step_||LA65_0==Text_||LA65_0==Width_)) {
 					alt65 = 1;
 				}
 				else if ((LA65_0==RemComment)) {

@@ -154,7 +154,7 @@ public partial class VBAParser : Parser {
 				{
 					int alt99 = 2;
 					int LA99_0 = input.LA(1);
-					if ( (LA99_0 == 415) )
+					if ( (LA99_0 == T__415) )
 					{
 						// A '-' alone is not enough; the syntactic predicate checks that another
 						// pair really follows, so a binary minus or the factor is not swallowed.

@@ -395,7 +395,7 @@
                 // When the next token is 415, the choice cannot be made from one token, so the
                 // predicates test-parse alternatives 1 and then 2 from the current position, and
                 // the first to succeed is taken.
-                if ((LA53_0 == 415))
+                if ((LA53_0 == T__415))
                 {
                     int LA53_1 = input.LA(2);
                     // EvaluatePredicate runs the fragment in backtracking mode and rewinds the
@@ -413,7 +413,7 @@
                         alt53 = 3;
                     }
                 }
-                else if (((LA53_0 >= 9 && LA53_0 <= Access_) || LA53_0 == Alias_ || (LA53_0 >= Append_ && LA53_0 <= Array_) || (LA53_0 >= Base_ && LA53_0 <= Binary_) || (LA53_0 >= Cbool_ && LA53_0 <= Cdec_) || (LA53_0 >= Cint_ && LA53_0 <= Clngptr_) || LA53_0 == Compare_ || (LA53_0 >= Csng_ && LA53_0 <= Cstr_) || (LA53_0 >= Cvar_ && LA53_0 <= Cverr_) || (LA53_0 >= Date && LA53_0 <= Debug_) || LA53_0 == 88 || LA53_0 == 96 || LA53_0 == 113 || LA53_0 == 120 || LA53_0 == 123 || (LA53_0 >= False_ && LA53_0 <= Float) || LA53_0 == 135 || LA53_0 == 144 || LA53_0 == 158 || (LA53_0 >= Input_ && LA53_0 <= Integer) || (LA53_0 >= Lbound_ && LA53_0 <= Lenb_) || LA53_0 == 189 || LA53_0 == 193 || LA53_0 == 197 || (LA53_0 >= Me_ && LA53_0 <= Midb_dollar_) || LA53_0 == Module_ || (LA53_0 >= Name_ && LA53_0 <= New_) || (LA53_0 >= Not_ && LA53_0 <= Null_) || LA53_0 == 252 || LA53_0 == 258 || (LA53_0 >= Property_ && LA53_0 <= Ptrsafe_) || (LA53_0 >= Random_ && LA53_0 <= Read_) || LA53_0 == Reset_ || (LA53_0 >= Scale_ && LA53_0 <= Seek_) || LA53_0 == 325 || LA53_0 == 331 || (LA53_0 >= String && LA53_0 <= String_) || LA53_0 == 341 || LA53_0 == 344 || LA53_0 == Typeof_ || LA53_0 == 352 || LA53_0 == 401 || LA53_0 == 406 || LA53_0 == 410 || LA53_0 == T__416))
+                else if (((LA53_0 >= Abs_ && LA53_0 <= Access_) || LA53_0 == Alias_ || (LA53_0 >= Append_ && LA53_0 <= Array_) || (LA53_0 >= Base_ && LA53_0 <= Binary_) || (LA53_0 >= Cbool_ && LA53_0 <= Cdec_) || (LA53_0 >= Cint_ && LA53_0 <= Clngptr_) || LA53_0 == Compare_ || (LA53_0 >= Csng_ && LA53_0 <= Cstr_) || (LA53_0 >= Cvar_ && LA53_0 <= Cverr_) || (LA53_0 >= Date && LA53_0 <= Debug_) || LA53_0 == Deflnglng_ || LA53_0 == Doevents_ || LA53_0 == Empty_ || LA53_0 == Error_ || LA53_0 == Explicit_ || (LA53_0 >= False_ && LA53_0 <= Float) || LA53_0 == ForeignName || LA53_0 == Go_ || LA53_0 == IdentifierToken || (LA53_0 >= Input_ && LA53_0 <= Integer) || (LA53_0 >= Lbound_ && LA53_0 <= Lenb_) || LA53_0 == Lib_ || LA53_0 == Line_ || LA53_0 == Longlong_ || (LA53_0 >= Me_ && LA53_0 <= Midb_dollar_) || LA53_0 == Module_ || (LA53_0 >= Name_ && LA53_0 <= New_) || (LA53_0 >= Not_ && LA53_0 <= Null_) || LA53_0 == Object_ || LA53_0 == Output_ || (LA53_0 >= Property_ && LA53_0 <= Ptrsafe_) || (LA53_0 >= Random_ && LA53_0 <= Read_) || LA53_0 == Reset_ || (LA53_0 >= Scale_ && LA53_0 <= Seek_) || LA53_0 == Sgn_ || LA53_0 == Step_ || (LA53_0 >= String && LA53_0 <= String_) || LA53_0 == Text_ || LA53_0 == True_ || LA53_0 == Typeof_ || LA53_0 == Ubound_ || LA53_0 == Width_ || LA53_0 == T__406 || LA53_0 == T__410 || LA53_0 == T__416))
                 {
                     // Every token that can begin an exponentiation_term without a leading 415
                     // sends the rule straight to alternative 3.

@@ -419,7 +419,7 @@ using UInt64 = System.UInt64;
 				{
 					int LA194_0 = input.LA(1);
 
-					if ((LA194_0==410))
+					if ((LA194_0==T__410))
 					{
 						alt194 = 1;
 					}

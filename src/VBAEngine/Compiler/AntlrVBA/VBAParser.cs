@@ -99,7 +99,7 @@ public partial class VBAParser : Parser {
                 {
                     alt59 = 1;
                 }
-                else if (LA59_1 == -1 || LA59_1 == Else_ || LA59_1 == EolComment || (LA59_1 >= LineContinuation && LA59_1 <= LineEnd) || LA59_1 == 400 || LA59_1 == 414 || LA59_1 == 418 || LA59_1 == T__421)
+                else if (LA59_1 == EOF || LA59_1 == Else_ || LA59_1 == EolComment || (LA59_1 >= LineContinuation && LA59_1 <= LineEnd) || LA59_1 == WhiteSpaces || LA59_1 == T__414 || LA59_1 == T__418 || LA59_1 == T__421)
                 {
                     // End of input (-1), Else_, a comment, anything from LineContinuation through
                     // LineEnd, or the listed tokens end the name here, so it is parsed as untyped.

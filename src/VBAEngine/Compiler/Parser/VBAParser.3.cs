@@ -655,11 +655,11 @@ public partial class VBAParser : Parser
 			{
 				stateNumber = 1;
 			}
-			else if ((LA46_0 == 10 || LA46_0 == 12 || LA46_0 == 15 || (LA46_0 >= Base_ && LA46_0 <= Binary_) ||
-				LA46_0 == 50 || LA46_0 == 53 || LA46_0 == 88 || LA46_0 == 120 || LA46_0 == 123 || LA46_0 == 144 ||
-				LA46_0 == Lib_ || LA46_0 == 193 || LA46_0 == 197 || (LA46_0 >= Mid_ && LA46_0 <= Midb_dollar_) ||
-				LA46_0 == 219 || LA46_0 == 226 || LA46_0 == 252 || LA46_0 == 258 || LA46_0 == 278 || LA46_0 == 280 ||
-				(LA46_0 >= Random_ && LA46_0 <= Read_) || LA46_0 == 300 || LA46_0 == 331 || LA46_0 == 341 || LA46_0 == Width_))
+			else if ((LA46_0 == Access_ || LA46_0 == Alias_ || LA46_0 == Append_ || (LA46_0 >= Base_ && LA46_0 <= Binary_) ||
+				LA46_0 == Clnglng_ || LA46_0 == Compare_ || LA46_0 == Deflnglng_ || LA46_0 == Error_ || LA46_0 == Explicit_ || LA46_0 == Go_ ||
+				LA46_0 == Lib_ || LA46_0 == Line_ || LA46_0 == Longlong_ || (LA46_0 >= Mid_ && LA46_0 <= Midb_dollar_) ||
+				LA46_0 == Module_ || LA46_0 == Name_ || LA46_0 == Object_ || LA46_0 == Output_ || LA46_0 == Property_ || LA46_0 == Ptrsafe_ ||
+				(LA46_0 >= Random_ && LA46_0 <= Read_) || LA46_0 == Reset_ || LA46_0 == Step_ || LA46_0 == Text_ || LA46_0 == Width_))
 			{
 				stateNumber = 2;
 			}
@@ -681,7 +681,7 @@ public partial class VBAParser : Parser
 				alt46 = 1;
 			}
 			else if ((LA46_1 == TokenTypes.EndOfFile || LA46_1 == As_ || LA46_1 == EolComment || LA46_1 == Lib_ ||
-				(LA46_1 >= LineContinuation && LA46_1 <= LineEnd) || LA46_1 == Static_ || LA46_1 == 400 || LA46_1 == 410 ||
+				(LA46_1 >= LineContinuation && LA46_1 <= LineEnd) || LA46_1 == Static_ || LA46_1 == WhiteSpaces || LA46_1 == T__410 ||
 				LA46_1 == T__418))
 			{
 				alt46 = 2;

@@ -311,7 +311,7 @@ using VBAEngine.Compiler.Model.Node;
                             // is in this set, which holds element-starting tokens, WhiteSpaces and
                             // RemComment. Any other token ends the loop, and that token must then
                             // be EOF.
-                            if (((LA78_0 >= Friend_ && LA78_0 <= Function_) || LA78_0 == 143 || LA78_0 == 191 || (LA78_0 >= Private_ && LA78_0 <= Property_) || LA78_0 == 281 || LA78_0 == RemComment || LA78_0 == Static_ || LA78_0 == Sub_ || LA78_0 == WhiteSpaces))
+                            if (((LA78_0 >= Friend_ && LA78_0 <= Function_) || LA78_0 == Global_ || LA78_0 == LineContinuation || (LA78_0 >= Private_ && LA78_0 <= Property_) || LA78_0 == Public_ || LA78_0 == RemComment || LA78_0 == Static_ || LA78_0 == Sub_ || LA78_0 == WhiteSpaces))
                             {
                                 alt78 = 1;
                             }
@@ -466,7 +466,7 @@ using VBAEngine.Compiler.Model.Node;
                             int LA79_0 = this.input.LA(1);
                             // This is the procedural section's test plus 161, so in a class module
                             // one more token kind can begin an element.
-                            if (((LA79_0 >= Friend_ && LA79_0 <= Function_) || LA79_0 == 143 || LA79_0 == 161 || LA79_0 == 191 || (LA79_0 >= Private_ && LA79_0 <= Property_) || LA79_0 == 281 || LA79_0 == RemComment || LA79_0 == Static_ || LA79_0 == Sub_ || LA79_0 == WhiteSpaces))
+                            if (((LA79_0 >= Friend_ && LA79_0 <= Function_) || LA79_0 == Global_ || LA79_0 == Implements_ || LA79_0 == LineContinuation || (LA79_0 >= Private_ && LA79_0 <= Property_) || LA79_0 == Public_ || LA79_0 == RemComment || LA79_0 == Static_ || LA79_0 == Sub_ || LA79_0 == WhiteSpaces))
                             {
                                 alt79 = 1;
                             }
@@ -611,7 +611,7 @@ using VBAEngine.Compiler.Model.Node;
                     int LA81_0 = this.input.LA(1);
                     // This set is the section's start set without RemComment, which goes to the
                     // second alternative. A token in neither set cannot start an element.
-                    if (((LA81_0 >= Friend_ && LA81_0 <= Function_) || LA81_0 == 143 || LA81_0 == 191 || (LA81_0 >= Private_ && LA81_0 <= Property_) || LA81_0 == 281 || LA81_0 == Static_ || LA81_0 == Sub_ || LA81_0 == WhiteSpaces))
+                    if (((LA81_0 >= Friend_ && LA81_0 <= Function_) || LA81_0 == Global_ || LA81_0 == LineContinuation || (LA81_0 >= Private_ && LA81_0 <= Property_) || LA81_0 == Public_ || LA81_0 == Static_ || LA81_0 == Sub_ || LA81_0 == WhiteSpaces))
                     {
                         alt81 = 1;
                     }

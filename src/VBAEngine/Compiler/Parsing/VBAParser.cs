@@ -769,7 +769,7 @@ public partial class VBAParser : Parser
         			{
         				alt534 = 1;
         			}
-        			else if ( (LA534_0 == 10 || LA534_0 == 12 || LA534_0 == 15 || (LA534_0 >= Base_ && LA534_0 <= Binary_) || LA534_0 == 50 || LA534_0 == 53 || LA534_0 == 88 || LA534_0 == 120 || LA534_0 == 123 || LA534_0 == 144 || LA534_0 == 189 || LA534_0 == 193 || LA534_0 == 197 || (LA534_0 >= Mid_ && LA534_0 <= Midb_dollar_) || LA534_0 == 219 || LA534_0 == 226 || LA534_0 == 252 || LA534_0 == 258 || LA534_0 == 278 || LA534_0 == 280 || (LA534_0 >= Random_ && LA534_0 <= Read_) || LA534_0 == 300 || LA534_0 == 331 || LA534_0 == 341 || LA534_0 == Width_) )
+        			else if ( (LA534_0 == Access_ || LA534_0 == Alias_ || LA534_0 == Append_ || (LA534_0 >= Base_ && LA534_0 <= Binary_) || LA534_0 == Clnglng_ || LA534_0 == Compare_ || LA534_0 == Deflnglng_ || LA534_0 == Error_ || LA534_0 == Explicit_ || LA534_0 == Go_ || LA534_0 == Lib_ || LA534_0 == Line_ || LA534_0 == Longlong_ || (LA534_0 >= Mid_ && LA534_0 <= Midb_dollar_) || LA534_0 == Module_ || LA534_0 == Name_ || LA534_0 == Object_ || LA534_0 == Output_ || LA534_0 == Property_ || LA534_0 == Ptrsafe_ || (LA534_0 >= Random_ && LA534_0 <= Read_) || LA534_0 == Reset_ || LA534_0 == Step_ || LA534_0 == Text_ || LA534_0 == Width_) )
         			{
         				alt534 = 2;
         			}
