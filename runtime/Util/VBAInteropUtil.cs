@@ -73,16 +73,16 @@ namespace VBARuntime.Util
 
         private static int Normalize(int vt)
         {
-            int flags = vt & 0x6000, type = vt & 0xFFF;
+            int flags = vt & (int)(VariantTypeCode.VT_ARRAY | VariantTypeCode.VT_BYREF), type = vt & 0xFFF;
             switch (type)
             {
-                case 13: type = 9; break;     // VT_UNKNOWN ~ Object
-                case 22: type = 3; break;     // VT_INT ~ Long
-                case 24: type = 0; break;     // VT_VOID ~ no value
-                case 29: type = 36; break;    // VT_USERDEFINED ~ VT_RECORD
+                case (int)VariantTypeCode.VT_UNKNOWN: type = (int)VariantTypeCode.VT_DISPATCH; break;
+                case 22: type = (int)VariantTypeCode.VT_I4; break;     // VT_INT ~ Long
+                case 24: type = (int)VariantTypeCode.VT_EMPTY; break;     // VT_VOID ~ no value
+                case (int)VariantTypeCode.VT_USERDEFINED: type = (int)VariantTypeCode.VT_RECORD; break;
             }
             if (vt == (int)VariantTypeCode.FixedLengthString)
-                type = 8;
+                type = (int)VariantTypeCode.VT_BSTR;
             return flags | type;
         }
 

@@ -253,13 +253,13 @@ namespace VBARuntime.Runtime.StandardFunction
             bool[] copyBack = new bool[values.Length];
             switch (callType)
             {
-                case 1:
+                case (int)VbCallType.VbMethod:
                     return VBAInteropUtil.LateCallFunction(target, objectManager, procName, values, null, copyBack, true);
-                case 2:
+                case (int)VbCallType.VbGet:
                     return VBAInteropUtil.LateGetFunction(target, objectManager, procName, values, null, copyBack);
-                case 4:
+                case (int)VbCallType.VbLet:
                     return VBAInteropUtil.LateLetFunction(target, objectManager, procName, values, null, copyBack);
-                case 8:
+                case (int)VbCallType.VbSet:
                     return VBAInteropUtil.LateSetFunction(target, objectManager, procName, values, null, copyBack);
             }
             throw Files.Error(5);

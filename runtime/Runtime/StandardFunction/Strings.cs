@@ -599,11 +599,11 @@ namespace VBARuntime.Runtime.StandardFunction
             DateTimeFormatInfo f = CultureInfo.CurrentCulture.DateTimeFormat;
             switch (namedFormat)
             {
-                case 0: return Number.FormatDate(t);
-                case 1: return t.ToString(f.LongDatePattern, f);
-                case 2: return t.ToString(f.ShortDatePattern, f);
-                case 3: return t.ToString(f.LongTimePattern, f);
-                case 4: return t.ToString("HH:mm", f);
+                case (int)VbDateTimeFormat.vbGeneralDate: return Number.FormatDate(t);
+                case (int)VbDateTimeFormat.vbLongDate: return t.ToString(f.LongDatePattern, f);
+                case (int)VbDateTimeFormat.vbShortDate: return t.ToString(f.ShortDatePattern, f);
+                case (int)VbDateTimeFormat.vbLongTime: return t.ToString(f.LongTimePattern, f);
+                case (int)VbDateTimeFormat.vbShortTime: return t.ToString("HH:mm", f);
             }
             Fail(5);
             return null;
