@@ -3,8 +3,8 @@ using Xunit;
 
 namespace VBAEngine.Tests
 {
-    /// <summary>Rules behind faults mended after QA: object values, class default members, LongLong arithmetic.</summary>
-    public class FaultTests
+    /// <summary>Object values, class default members and LongLong arithmetic.</summary>
+    public class ObjectAndArithmeticTests
     {
         const string NL = "\n";
         const string P = "Public Name As String\r\nPublic Age As Integer\r\nPrivate Sub Class_Terminate()\r\n  Debug.Print \"t\" & Name\r\nEnd Sub\r\n";
