@@ -53,13 +53,13 @@ namespace VBAEngine.Compiler.IO
                 // returns EOF instead of indexing outside the buffer.
                 if ((p + i - 1) < 0)
                 {
-                    return (int) CharStreamConstants.EndOfFile;
+                    return CharStreamConstants.EndOfFile;
                 }
             }
 
             if ((p + i - 1) >= n)
             {
-                return (int) CharStreamConstants.EndOfFile;
+                return CharStreamConstants.EndOfFile;
             }
 
             if (upperCaseGrammar)

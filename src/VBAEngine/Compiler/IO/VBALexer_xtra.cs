@@ -221,7 +221,7 @@ namespace VBAEngine.Compiler.IO
         {
             try
             {
-                VBARuntime.Model.Variant work = (VBARuntime.Model.Variant)VBARuntime.Model.Variant.FromObject(
+                VBARuntime.Model.Variant work = VBARuntime.Model.Variant.FromObject(
                         EvaluateCCConstExpression(cc_expr, followsThen));
                 return work.ToBoolean();
             }

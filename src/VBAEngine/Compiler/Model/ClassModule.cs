@@ -208,7 +208,7 @@ namespace VBAEngine.Compiler.Model {
 					// 先頭に、ログ出力用のデバッグ情報動作.
 					{
 						var paramLength = realParameterTypes.Length;
-						var paramLength2 = paramLength;
+						var argumentCount = paramLength;
 						// The trace code runs only when TryLog invokes the delegate, so the stub's
 						// IL differs depending on whether logging is enabled.
 						MacroErrInfoUtil.TryLog(delegate() {
@@ -229,13 +229,13 @@ namespace VBAEngine.Compiler.Model {
 							// and passed separately below. For example, 3 VARTYPEs with a return
 							// pointer give arrays of length 2.
 							if (lastParamIsReturnValue) {
-								paramLength2--;
+								argumentCount--;
 							}
 
 							parameterValueArrayVar = g.CreateTemporaryVariable(objArrayType);
-							g.NewArray(objType, paramLength2);
+							g.NewArray(objType, argumentCount);
 							g.StoreVariable(parameterValueArrayVar);
-							for (int i = 0; i < paramLength2; i++) {
+							for (int i = 0; i < argumentCount; i++) {
 								g.LoadVariable(parameterValueArrayVar);
 								g.LoadInt32(i);
 								g.LoadArgument(i + 1); // 引数1以降がDualInterfaceの引数. 引数0はインスタンス本体.
@@ -244,9 +244,9 @@ namespace VBAEngine.Compiler.Model {
 							}
 
 							parameterVarTypeArrayVar = g.CreateTemporaryVariable(int32ArrayType);
-							g.NewArray(int32Type, paramLength2);
+							g.NewArray(int32Type, argumentCount);
 							g.StoreVariable(parameterVarTypeArrayVar);
-							for (int i = 0; i < paramLength2; i++) {
+							for (int i = 0; i < argumentCount; i++) {
 								g.LoadVariable(parameterVarTypeArrayVar);
 								g.LoadInt32(i);
 								g.LoadInt32((int)paramVarTypes[i]);
@@ -288,14 +288,14 @@ namespace VBAEngine.Compiler.Model {
 							g.LoadNull();
 						}
 						// 返り値を用いる場合は、返り値を指定. 用いない場合はnullを指定.
-						if (paramLength2 != paramLength) {
+						if (argumentCount != paramLength) {
 							// IL argument 0 is the instance, so with paramLength 3 the return
 							// pointer, which is the last delegate parameter, is IL argument 3.
 							g.LoadArgument(paramLength); // 引数は0オリジンだが、引数0(this)が付加されているため、引数の長さを指定すればOK.
 							// 必要なら返り値をBoxingする.
-							if (realParameterTypes[paramLength2].IsValueType) g.Box(realParameterTypes[paramLength2]);
+							if (realParameterTypes[argumentCount].IsValueType) g.Box(realParameterTypes[argumentCount]);
 							// 返り値のVARTYPE.
-							g.LoadInt32((int)paramVarTypes[paramLength2]);
+							g.LoadInt32((int)paramVarTypes[argumentCount]);
 						} else {
 							g.LoadNull();
 							g.LoadInt32(0); // VT_EMPTY.

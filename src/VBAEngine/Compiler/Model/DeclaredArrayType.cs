@@ -224,15 +224,15 @@ namespace VBAEngine.Compiler.Model
             // Lengths and lower bounds are parallel per-dimension arrays. For example Dim a(1 To
             // 3) has length 3 and lower bound 1. The temporaries are released only after
             // CreateInstance has consumed them.
-            ILLocalVariable v1 = g.GenerateIntArrayTemporaryVariableIL(arrayLengths);
-            g.LoadVariable(v1);
-            ILLocalVariable v2 = g.GenerateIntArrayTemporaryVariableIL(arrayLowerBounds);
-            g.LoadVariable(v2);
+            ILLocalVariable lengthsArray = g.GenerateIntArrayTemporaryVariableIL(arrayLengths);
+            g.LoadVariable(lengthsArray);
+            ILLocalVariable lowerBoundsArray = g.GenerateIntArrayTemporaryVariableIL(arrayLowerBounds);
+            g.LoadVariable(lowerBoundsArray);
 
             g.CallStatic(typeof(VBAArray).GetMethod("CreateInstance",
                 new Type[] { typeof(Type), typeof(Int32).MakeArrayType(), typeof(Int32).MakeArrayType() }));
-            g.ReleaseTemporaryVariable(v1);
-            g.ReleaseTemporaryVariable(v2);
+            g.ReleaseTemporaryVariable(lengthsArray);
+            g.ReleaseTemporaryVariable(lowerBoundsArray);
         }
     }
 

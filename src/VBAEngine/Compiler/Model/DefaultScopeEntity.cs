@@ -84,11 +84,11 @@ namespace VBAEngine.Compiler.Model
 
         public static AccessLevel GetAccessLevel(int nodeType)
         {
-            if (nodeType == 264)
+            if (nodeType == VBAParser.PRIVATE)
             {
                 return AccessLevel.Private;
             }
-            else if (nodeType == 130)
+            else if (nodeType == VBAParser.FRIEND)
             {
                 return AccessLevel.Friend;
             }

@@ -43,16 +43,16 @@ namespace VBAEngine.Compiler.Model
 		private const int PROF_GENERATEIL					= 4;
 		private const int FMT_PARSE							= 2;
 
-		private const int TOKEN_DOT_MEMBER					= 201;
-		private const int TOKEN_OPTION_BASE					= 23;
-		private const int TOKEN_OPTION_COMPARE_BINARY		= 24;
-		private const int TOKEN_INDEX						= 153;
-		private const int TOKEN_OPTION_EXPLICIT				= 123;
-		private const int TOKEN_FUNCTION_BODY				= 208;
-		private const int TOKEN_DOUBLE_EXCLAMATION			= 70;
-		private const int TOKEN_PUBLIC						= 273;
-		private const int TOKEN_OPTION_PRIVATE_MODULE		= 277;
-		private const int TOKEN_OPTION_COMPARE_TEXT			= 341;
+		private const int TOKEN_DOT_MEMBER					= VBAParser.MEMBER_ACCESS_EXPRESSION;
+		private const int TOKEN_OPTION_BASE					= VBAParser.Base_;
+		private const int TOKEN_OPTION_COMPARE_BINARY		= VBAParser.Binary_;
+		private const int TOKEN_INDEX						= VBAParser.INDEX_EXPRESSION;
+		private const int TOKEN_OPTION_EXPLICIT				= VBAParser.Explicit_;
+		private const int TOKEN_MODULE_CODE_SECTION			= VBAParser.MODULE_CODE_SECTION;
+		private const int TOKEN_DOUBLE_EXCLAMATION			= VBAParser.DICTIONARY_ACCESS_EXPRESSION;
+		private const int TOKEN_PUBLIC						= VBAParser.PUBLIC;
+		private const int TOKEN_OPTION_PRIVATE_MODULE		= VBAParser.Private_;
+		private const int TOKEN_OPTION_COMPARE_TEXT			= VBAParser.Text_;
 		
 		private static int[] CategoryTypes = { Module.CATEGORY_UDT,Module.CATEGORY_VARIABLE,Module.CATEGORY_CONST,
 			Module.CATEGORY_ENUM,Module.CATEGORY_EVENT,
@@ -459,10 +459,10 @@ namespace VBAEngine.Compiler.Model
 		//=====================================================================
 		private void CheckErrNode(ITree node, bool inProcedure)
 		{
-			// Everything beneath the code section (TOKEN_FUNCTION_BODY is MODULE_CODE_SECTION) counts
+			// Everything beneath the code section (TOKEN_MODULE_CODE_SECTION) counts
 			// as inside a procedure. Errors there are logged only, and they do not make the whole
 			// module invalid; the procedure reports them.
-			if (node.Type == TOKEN_FUNCTION_BODY) {
+			if (node.Type == TOKEN_MODULE_CODE_SECTION) {
 				inProcedure = true;
 			}
 			// An error node's children are not visited, so only the outermost error of a subtree
@@ -481,7 +481,7 @@ namespace VBAEngine.Compiler.Model
 				// When several errors lie outside procedures, the last one visited is the one
 				// reported. An error node that stands in the code section itself, in place of a
 				// procedure (one broken at its end) or for lines between procedures, is outside them.
-				if (!inProcedure || node.Parent.Type == TOKEN_FUNCTION_BODY) {	// プロシージャ外のエラー
+				if (!inProcedure || node.Parent.Type == TOKEN_MODULE_CODE_SECTION) {	// プロシージャ外のエラー
 					this.moduleParseError = node as CommonErrorNode;
 				}
 			}
@@ -611,7 +611,7 @@ namespace VBAEngine.Compiler.Model
 							addChild = ! Children.Contains(p.GetName());
 						}
 						else if (p is PropertyLHSDeclarationNode) {
-							if (((PropertyLHSDeclarationNode)p).IsLetOrSet()) {
+							if (((PropertyLHSDeclarationNode)p).IsLet()) {
 								proc = new PropertyLetProcedure(this, p);
 								category = Module.CATEGORY_PROPERTY_LET;
 							}
@@ -2362,7 +2362,7 @@ namespace VBAEngine.Compiler.Model
 			// Base members such as COM host members are consulted only for Private-level lookups,
 			// meaning from inside the module, and only when the caller allows it. HasMember always
 			// passes withoutBaseModule as true.
-			if ((int)minAccessLevel == 0 && ! withoutBaseModule) {
+			if (minAccessLevel == AccessLevel.Private && ! withoutBaseModule) {
 				ComEntity comBase = ResolveBaseMember(name, bindingContext) as ComEntity;
 				if (comBase != null) {
 					// For "Left", the entity the enclosing scope would return is attached too. The

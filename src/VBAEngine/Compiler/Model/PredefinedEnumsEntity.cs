@@ -127,7 +127,7 @@ namespace VBAEngine.Compiler.Model
                 // Adding the variable to the procedure means a later Resolve of the same name in
                 // this procedure returns the Variable rather than this entity. Only the first use
                 // declares a local.
-                proc.AddChild(0, variable, null);
+                proc.AddChild(Procedure.CATEGORY_VARIABLE, variable, null);
 
                 return variable;
             }
@@ -181,7 +181,7 @@ namespace VBAEngine.Compiler.Model
         /// </summary>
         public sealed override IDeclaredType GenerateLoadIL(ILGenerator g, IDeclaredType stackDType, IArgumentListILGenerator argList, LoadParameterType forByRefParameter, CommonNode sourceLocation)
         {
-            if (((BaseTree)sourceLocation).Parent is MemberAccessExpressionNode)
+            if (sourceLocation.Parent is MemberAccessExpressionNode)
             {
                 this.EnsureEmptyArgumentList(StaticSemanticsError.DoNotCallVariable, g, argList, sourceLocation);
                 return null;
@@ -206,7 +206,7 @@ namespace VBAEngine.Compiler.Model
         /// </summary>
         public override IDeclaredType GenerateCallIL(ILGenerator g, IDeclaredType stackDType, IArgumentListILGenerator argList, CommonNode sourceLocation)
         {
-            if (((BaseTree)sourceLocation).Parent is MemberAccessExpressionNode)
+            if (sourceLocation.Parent is MemberAccessExpressionNode)
             {
                 this.EnsureEmptyArgumentList(StaticSemanticsError.DoNotCallVariable, g, argList, sourceLocation);
                 return null;

@@ -97,7 +97,7 @@ namespace VBAEngine.Compiler.Model
             }
             else if(type == VBAParser.Property_)
             {
-                this.ilMethodName = RuntimeModuleBase.GetPropertyLetterSetterName(GetName(), ((PropertyLHSDeclarationNode)this.GetNode()).IsLetOrSet());
+                this.ilMethodName = RuntimeModuleBase.GetPropertyLetterSetterName(GetName(), ((PropertyLHSDeclarationNode)this.GetNode()).IsLet());
             }
         }
         public bool IsUserExecutable()
@@ -132,7 +132,7 @@ namespace VBAEngine.Compiler.Model
             for (int child = 0; child < plist.ChildCount; ++child)
             {
                 ParamNode paramNode = plist.GetChild(child) as ParamNode;
-                if (paramNode != null && ((int)(VBAParser.POSITIONAL_PARAM) == paramNode.Type))
+                if (paramNode != null && (VBAParser.POSITIONAL_PARAM == paramNode.Type))
                 {
                     if (paramNode.GetDefaultValue() != null)
                     {
@@ -233,8 +233,7 @@ namespace VBAEngine.Compiler.Model
             {
                 return false;
             }
-            var ret = this.node.HasFunctionTypeNode();
-            return ret;
+            return this.node.HasFunctionTypeNode();
         }
         /**
          *  プロシージャの外側のスコープを取得。
@@ -486,9 +485,9 @@ namespace VBAEngine.Compiler.Model
                         // エラーの場合、変数宣言部分も出力してエラーだったという処理をいれる。
                         if (this.GetDeclaredType() != null)
                         {
-                            Variable ld1 = (Variable)GetChildren(Procedure.CATEGORY_VARIABLE)[GetName()];
-                            if (ld1 != null)
-                                ld1.ClearLocalVariable();
+                            Variable resultVariable = (Variable)GetChildren(Procedure.CATEGORY_VARIABLE)[GetName()];
+                            if (resultVariable != null)
+                                resultVariable.ClearLocalVariable();
                         }
                         g = Procedure.GetMethodILGenerator(this.Method.Method, this, needBreakPoint);
                         GenerateIL(g, GenerateErrorIL);
@@ -503,9 +502,9 @@ namespace VBAEngine.Compiler.Model
 
                             if (this.GetDeclaredType() != null)
                             {
-                                Variable ld1 = (Variable)GetChildren(Procedure.CATEGORY_VARIABLE)[GetName()];
-                                if (ld1 != null)
-                                    ld1.ClearLocalVariable();
+                                Variable resultVariable = (Variable)GetChildren(Procedure.CATEGORY_VARIABLE)[GetName()];
+                                if (resultVariable != null)
+                                    resultVariable.ClearLocalVariable();
                             }
                             // The IL already written to the debug wrapper is discarded, and a new
                             // wrapper is built around the same MethodBuilder's generator for the
@@ -755,7 +754,7 @@ namespace VBAEngine.Compiler.Model
         {
             // ファンクションの変数宣言は呼び出し側で宣言されているので、戻り値の変数だけ初期化する。
             Parameter.GenerateLoadThisIL(g);
-            foreach (IEntity ld in GetChildren(0))
+            foreach (IEntity ld in GetChildren(CATEGORY_VARIABLE))
             {
                 if (ld is ProcedureVariable)
                 {

@@ -286,7 +286,7 @@ namespace VBAEngine.Compiler.Model
                 }
                 string name = nameValue[0].Trim();
                 string val = nameValue[1].Trim();
-                short ccInt16 = (short)0;
+                short ccInt16 = 0;
                 try
                 {
                     if (val == "")
@@ -377,8 +377,7 @@ namespace VBAEngine.Compiler.Model
             //  Jurassic.VBの仕様により、CreateModuleの第一引数はString型ではあるが、
             //  外部XMLファイルにデバッグシンボルを分離するためのファイル名であるというのが、.net の作法
             //  したがって、第１引数には、拡張子付きのファイル名を引き渡さなければならない
-            ModuleBuilder mb = asmBuilder.DefineDynamicModule(GetILAssemblyFileName(), fDebug );
-            return mb;
+            return asmBuilder.DefineDynamicModule(GetILAssemblyFileName(), fDebug );
 
         }
         private AssemblyBuilder CreateAssemblyBuilder()

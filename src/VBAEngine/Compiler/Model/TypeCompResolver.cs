@@ -364,18 +364,18 @@ namespace VBAEngine.Compiler.Model
                 return false;
 
             // 有効nullパラメータのチェック
-            int num1 = 0;
-            for (; num1 < paramStrs.Length; num1++)
+            int firstNamed = 0;
+            for (; firstNamed < paramStrs.Length; firstNamed++)
             {
-                string paramStr = paramStrs[num1];
+                string paramStr = paramStrs[firstNamed];
                 if (null != paramStr && 0 < paramStr.Length)
                 {
                     break;
                 }
             }
             // Length counts the member name plus every parameter from the first named one on; e.g.
-            // 5 args whose first two are blank (num1 = 2) give 5 - 2 + 1 = 4 names.
-            int length = paramStrs.Length - num1 + 1;
+            // 5 args whose first two are blank (firstNamed = 2) give 5 - 2 + 1 = 4 names.
+            int length = paramStrs.Length - firstNamed + 1;
             int[] idptr = new int[length];
             string[] name;
             try
@@ -386,7 +386,7 @@ namespace VBAEngine.Compiler.Model
                 name[0] = MemberName;
                 if (name.Length > 1)
                 {
-                    Array.Copy(paramStrs, num1, name, 1, paramStrs.Length - num1);
+                    Array.Copy(paramStrs, firstNamed, name, 1, paramStrs.Length - firstNamed);
                 }
                 typeInfo.GetIDsOfNames(name, length, idptr);
             }
@@ -403,21 +403,21 @@ namespace VBAEngine.Compiler.Model
 
             // With let/set the first positional argument gets DISPID_PROPERTYPUT and the rest
             // count from 0; otherwise positional arguments are numbered 0, 1, 2 in order.
-            int num = isLetSet ? -1 : 0;
+            int positionalId = isLetSet ? -1 : 0;
             paramIds = new int[paramStrs.Length];
             for (int i = 0; i < paramStrs.Length; i++)
             {
-                if (i < num1)
+                if (i < firstNamed)
                 {
-                    paramIds[i] = (num < 0) ? DISPID_PROPERTYPUT : num;
+                    paramIds[i] = (positionalId < 0) ? DISPID_PROPERTYPUT : positionalId;
                 }
                 else
                 {
                     // idptr is offset by one because slot 0 holds the member itself; argument i
-                    // maps to idptr[i - num1 + 1].
-                    paramIds[i] = idptr[i - num1 + 1];
+                    // maps to idptr[i - firstNamed + 1].
+                    paramIds[i] = idptr[i - firstNamed + 1];
                 }
-                num++;
+                positionalId++;
             }
 
             // コピーバックのチェック
@@ -430,7 +430,7 @@ namespace VBAEngine.Compiler.Model
             }
 
             // 名前付の上にコピーバックがないことが前提
-            if (num1 == paramStrs.Length && !isLetSet)
+            if (firstNamed == paramStrs.Length && !isLetSet)
             {
                 bool hasCopyBack = false;
                 if (null != paramCopyBacks)

@@ -108,8 +108,7 @@ namespace VBAEngine.Compiler.Model
 
 		public static VBAEnvironment CreateEnvironment()
 		{
-			VBAEnvironment env = new VBAEnvironment();
-			return env;
+			return new VBAEnvironment();
 		}
 
 		public bool UsesVBACollection

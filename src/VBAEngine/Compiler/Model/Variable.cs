@@ -633,14 +633,14 @@ namespace VBAEngine.Compiler.Model
 		/// <summary>
 		/// 配列要素のロード
 		/// </summary>
-		private static IDeclaredType GenerateLoadArrayIndexIL(ILGenerator g, IDeclaredType currrentDeclType
+		private static IDeclaredType GenerateLoadArrayIndexIL(ILGenerator g, IDeclaredType currentDeclType
 			, IArgumentListILGenerator argList, CommonNode sourceLocation, LoadParameterType forByRefParameter, bool autoInstanciation)
 		{
 			if (!argList.hasArguments())
 			{
-				return currrentDeclType;
+				return currentDeclType;
 			}
-			var arrayType = (DeclaredArrayType)currrentDeclType;
+			var arrayType = (DeclaredArrayType)currentDeclType;
 			var arrayElemType = arrayType.GetArrayElementDeclaredType();
 			if (DeclaredTypeCode.UDT == arrayElemType.GetTypeCode())
 			{
@@ -699,7 +699,7 @@ namespace VBAEngine.Compiler.Model
 		/// <summary>
 		/// 遅延束縛のアクセスは実行時型チェックをするため、何の型になるか確定できない
 		/// </summary>
-		private static IDeclaredType GenerateLoadLateIndexIL(ILGenerator g, IDeclaredType currrentDeclType,
+		private static IDeclaredType GenerateLoadLateIndexIL(ILGenerator g, IDeclaredType currentDeclType,
 			IArgumentListILGenerator argList, CommonNode sourceLocation, LoadParameterType forByRefParameter, bool autoInstanciation)
 		{
 			// With no arguments a zero-length argument skeleton is still built, because
@@ -730,7 +730,7 @@ namespace VBAEngine.Compiler.Model
 
 			// The declared type is returned unchanged because the real type of a late-bound result
 			// is known only at run time.
-			return currrentDeclType;
+			return currentDeclType;
 		}
 
 		public override IDeclaredType GenerateCallIL(ILGenerator g, IDeclaredType stackDType

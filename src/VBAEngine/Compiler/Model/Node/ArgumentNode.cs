@@ -18,7 +18,7 @@ namespace VBAEngine.Compiler.Model.Node
         /// </summary>
         bool exprGenerated = false;
         ILLocalVariable exprResult;
-        IDeclaredType exprResuleDType = null;
+        IDeclaredType exprResultDType = null;
 
         public abstract bool IsOmitted();
         public abstract bool HasArgumentName();
@@ -53,11 +53,11 @@ namespace VBAEngine.Compiler.Model.Node
                 return;
             }
 
-            if (exprResult != null && exprResuleDType != null)
+            if (exprResult != null && exprResultDType != null)
             {
                 // The temporary is returned to the generator only when ClearTemporaryVariable
                 // reports true.
-                if (g.ClearTemporaryVariable(exprResult, exprResuleDType, this))
+                if (g.ClearTemporaryVariable(exprResult, exprResultDType, this))
                 {
                     g.ReleaseTemporaryVariable(exprResult);
                 }
@@ -66,7 +66,7 @@ namespace VBAEngine.Compiler.Model.Node
             // The reset lets a later GenerateStoreVariableIL evaluate the expression afresh.
             exprGenerated = false;
             exprResult = null;
-            exprResuleDType = null;
+            exprResultDType = null;
         }
 
         /// <summary>
@@ -86,10 +86,10 @@ namespace VBAEngine.Compiler.Model.Node
             ExpressionNode exprNode = GetExpressionNode();
             if (exprNode != null)
             {
-                exprResuleDType = exprNode.GenerateLoadIL(g, forByRefParameter);
-                if (exprResuleDType != null)
+                exprResultDType = exprNode.GenerateLoadIL(g, forByRefParameter);
+                if (exprResultDType != null)
                 {
-                    exprResult = g.CreateTemporaryVariable(exprResuleDType);
+                    exprResult = g.CreateTemporaryVariable(exprResultDType);
                     g.StoreVariable(exprResult);
                 }
             }
@@ -107,7 +107,7 @@ namespace VBAEngine.Compiler.Model.Node
                 {
                     g.LoadVariable(exprResult);
                 }
-                return exprResuleDType;
+                return exprResultDType;
             }
 
             ExpressionNode exprNode = GetExpressionNode();

@@ -77,7 +77,7 @@ namespace VBAEngine.Compiler.Model.Node
             object value = exprNode.GetConstValue(VBAEngine.Compiler.Model.Node.ConstValueContext.Default);
             try
             {
-                VBARuntime.Model.Variant work = (VBARuntime.Model.Variant)VBARuntime.Model.Variant.FromObject(value);
+                VBARuntime.Model.Variant work = VBARuntime.Model.Variant.FromObject(value);
                 return work.ToLong();
             }
             catch (VBARuntime.Runtime.VBARuntimeException)

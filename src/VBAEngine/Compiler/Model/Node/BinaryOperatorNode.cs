@@ -229,7 +229,7 @@ namespace VBAEngine.Compiler.Model.Node{
         /// Integer and Long all share Int32, and dates share double. Any change there has to be
         /// mirrored here.
         /// </summary>
-        protected static ILLocalVariable CreateTemporaryVarieble(ILGenerator g, DeclaredTypeCode ope_dtcode) {
+        protected static ILLocalVariable CreateTemporaryVariable(ILGenerator g, DeclaredTypeCode ope_dtcode) {
             switch (ope_dtcode) {
                 case DeclaredTypeCode.Byte:
                 case DeclaredTypeCode.ByteValue:

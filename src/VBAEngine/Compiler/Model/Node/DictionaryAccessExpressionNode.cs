@@ -31,14 +31,12 @@ namespace VBAEngine.Compiler.Model.Node
 
         private IScopeName GetRightName()
         {
-            IScopeName scopeName = NameUtil.GetUntypedUnrestrictedNameValue(GetChild(1));
-            return scopeName;
+            return NameUtil.GetUntypedUnrestrictedNameValue(GetChild(1));
         }
 
         /// <summary>
         /// Builds a one-element argument list holding the quoted name. For example, "a!Key" gives
-        /// the literal "\"Key\"", so the default member receives the string Key. The numeric token
-        /// types must match the parser's token types for these nodes.
+        /// the literal "\"Key\"", so the default member receives the string Key.
         /// </summary>
         internal static IArgumentListILGenerator CreateDictionaryArgument(CommonNode node, int nameNodeIndex)
         {
@@ -47,12 +45,12 @@ namespace VBAEngine.Compiler.Model.Node
             IScopeName scopeName = NameUtil.GetUntypedUnrestrictedNameValue(node.GetChild(nameNodeIndex));
             sb.Append(scopeName.Name);
             sb.Append("\"");
-            StringNode strNode = new StringNode(new Antlr.Runtime.CommonToken(333, sb.ToString()));
-            LiteralExpressionNode lexprNode = new LiteralExpressionNode(179);
+            StringNode strNode = new StringNode(new Antlr.Runtime.CommonToken(VBAParser.String, sb.ToString()));
+            LiteralExpressionNode lexprNode = new LiteralExpressionNode(VBAParser.LITERAL_EXPRESSION);
             lexprNode.AddChild(strNode);
-            PositionalArgumentNode posArgNode = new PositionalArgumentNode(261);
+            PositionalArgumentNode posArgNode = new PositionalArgumentNode(VBAParser.POSITIONAL_ARGUMENT);
             posArgNode.AddChild(lexprNode);
-            ArgumentListNode argList = new ArgumentListNode(6, node.GetCurrentScope());
+            ArgumentListNode argList = new ArgumentListNode(VBAParser.ARGUMENT_LIST, node.GetCurrentScope());
             argList.AddChild(posArgNode);
 
             return argList;

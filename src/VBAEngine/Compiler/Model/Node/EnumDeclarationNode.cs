@@ -51,7 +51,7 @@ namespace VBAEngine.Compiler.Model.Node
 
                 Module module = (Module)this.GetCurrentScope();
                 Enum entity = new Enum(module, name.Name, accessLevel);
-                module.AddChild(3, entity, this);
+                module.AddChild(Module.CATEGORY_ENUM, entity, this);
 
                 int memberCount = this.GetMemberCount();
                 // Starting from -1 gives the first member 0 when it has no value. Each later

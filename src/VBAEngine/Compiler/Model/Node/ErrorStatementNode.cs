@@ -42,30 +42,30 @@ namespace VBAEngine.Compiler.Model.Node
                 // The number is coerced to Long first. For example, Error 11.0 raises error 11.
                 DeclaredType.GetLongValueType().GenerateLetCoercionIL(g_f, t, node_f);
                 // The number is kept in a temporary because it is compared twice and then thrown.
-                var var = g.CreateTemporaryVariable(Jurassic.Compiler.PrimitiveType.Int32);
+                var errorNumber = g.CreateTemporaryVariable(Jurassic.Compiler.PrimitiveType.Int32);
                 try
                 {
-                    g_f.StoreVariable(var);
-                    g_f.LoadVariable(var);
+                    g_f.StoreVariable(errorNumber);
+                    g_f.LoadVariable(errorNumber);
                     // Valid numbers are 1 through 65535. Zero, negative values, or 65536 and above
                     // raise error 5 instead.
                     g_f.LoadInt32(0);
-                    var l = g_f.CreateLabel();
-                    g_f.BranchIfGreaterThan(l);
+                    var aboveZero = g_f.CreateLabel();
+                    g_f.BranchIfGreaterThan(aboveZero);
                     g_f.Throw(5);
-                    g_f.DefineLabelPosition(l, false);
-                    var l2 = g_f.CreateLabel();
-                    g_f.LoadVariable(var);
+                    g_f.DefineLabelPosition(aboveZero, false);
+                    var belowLimit = g_f.CreateLabel();
+                    g_f.LoadVariable(errorNumber);
                     g_f.LoadInt32(65536);
-                    g_f.BranchIfLessThan(l2);
+                    g_f.BranchIfLessThan(belowLimit);
                     g_f.Throw(5);
-                    g_f.DefineLabelPosition(l2, false);
-                    g_f.Throw(var);
+                    g_f.DefineLabelPosition(belowLimit, false);
+                    g_f.Throw(errorNumber);
                 }
                 finally
                 {
                     // The temporary is released even if emitting the code throws.
-                    g.ReleaseTemporaryVariable(var);
+                    g.ReleaseTemporaryVariable(errorNumber);
                 }
             });
         }

@@ -28,14 +28,14 @@ namespace VBAEngine.Compiler.Model.Node
         {
             // SIMPLE_FOR_EACH_STATEMENT has two children; EXPLICIT_FOR_EACH_STATEMENT has three, or four with a
             // trailing statement.
-            Ensure(((int)VBAParser.SIMPLE_FOR_EACH_STATEMENT == Type && 2 == ChildCount) || ((int)VBAParser.EXPLICIT_FOR_EACH_STATEMENT == Type && (3 == ChildCount || 4 == ChildCount)), StaticSemanticsError.Unexpected);
+            Ensure((VBAParser.SIMPLE_FOR_EACH_STATEMENT == Type && 2 == ChildCount) || (VBAParser.EXPLICIT_FOR_EACH_STATEMENT == Type && (3 == ChildCount || 4 == ChildCount)), StaticSemanticsError.Unexpected);
 
             // ForEachClauseNode
             ForEachClauseNode forEachClause = GetChild(0) as ForEachClauseNode;
             StatementBlockNode bodyNode = null;
             LExpressionNode nextVar = null;
             StatementNode nextStatement = null;
-            if ((int)VBAParser.SIMPLE_FOR_EACH_STATEMENT == Type)
+            if (VBAParser.SIMPLE_FOR_EACH_STATEMENT == Type)
             {
                 bodyNode = GetChild(1) as StatementBlockNode;
             }

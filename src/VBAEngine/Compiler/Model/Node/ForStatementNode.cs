@@ -37,14 +37,14 @@ namespace VBAEngine.Compiler.Model.Node
         {
             // SIMPLE_FOR_STATEMENT carries two children; EXPLICIT_FOR_STATEMENT carries three, or four when a statement
             // follows Next.
-            Ensure(((int)VBAParser.SIMPLE_FOR_STATEMENT == Type && 2 == ChildCount) || ((int)VBAParser.EXPLICIT_FOR_STATEMENT == Type && (3 == ChildCount || 4 == ChildCount)), StaticSemanticsError.Unexpected);
+            Ensure((VBAParser.SIMPLE_FOR_STATEMENT == Type && 2 == ChildCount) || (VBAParser.EXPLICIT_FOR_STATEMENT == Type && (3 == ChildCount || 4 == ChildCount)), StaticSemanticsError.Unexpected);
 
             // ForClauseNode
             ForClauseNode forNode = GetChild(0) as ForClauseNode;
             StatementBlockNode bodyNode = null;
             LExpressionNode nextVar = null;
             StatementNode nextStatement = null;
-            if ((int)VBAParser.SIMPLE_FOR_STATEMENT == Type)
+            if (VBAParser.SIMPLE_FOR_STATEMENT == Type)
             {
                 bodyNode = GetChild(1) as StatementBlockNode;
             }
@@ -278,8 +278,8 @@ namespace VBAEngine.Compiler.Model.Node
                 // step increment 
                 g.ExceptionBlock(forNode, delegate (ILGenerator g_f, CommonNode node_f)
                 {
-                    StepGenerator stepIncrimentILGen = new StepGenerator(forVarExpIL, forNodeArgList, stepVal);
-                    forVarExpIL.GenerateLetIL(g_f, null, forNodeArgList, stepIncrimentILGen, expNode);
+                    StepGenerator stepIncrementILGen = new StepGenerator(forVarExpIL, forNodeArgList, stepVal);
+                    forVarExpIL.GenerateLetIL(g_f, null, forNodeArgList, stepIncrementILGen, expNode);
                 });
 
                 // bCont is set to true before the loop and never changed, so this branch always

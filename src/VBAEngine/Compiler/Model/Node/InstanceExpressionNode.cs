@@ -52,7 +52,7 @@ namespace VBAEngine.Compiler.Model.Node
                 CommonNode.EnsureNotNull(classModule, StaticSemanticsError.InvalidMe, this);
                 // Me(...) is redirected to the class's default member; a bare Me resolves to the
                 // class module.
-                if (((ITree)this).Parent is IndexExpressionNode)
+                if (this.Parent is IndexExpressionNode)
                 {
                     //  default memberの参照を考慮する
                     classEntity = classModule;

@@ -60,12 +60,12 @@ namespace VBAEngine.Compiler.Model.Node
                             break;
 
                         case VBAParser.Integer: /* ON ERROR GOTO number */
-                            var lineNumberLableNode = node as LineNumberLabelNode;
-                            this.EnsureNotNull(lineNumberLableNode, StaticSemanticsError.Unexpected);
+                            var lineNumberLabelNode = node as LineNumberLabelNode;
+                            this.EnsureNotNull(lineNumberLabelNode, StaticSemanticsError.Unexpected);
                             ErrEntity.GenerateClearErrIL(g);
                             // Line-number labels are registered by their text, so the same number
                             // must match the text used when the label was defined.
-                            g.StoreOnErrorGoTo(lineNumberLableNode.Text, lineNumberLableNode);
+                            g.StoreOnErrorGoTo(lineNumberLabelNode.Text, lineNumberLabelNode);
                             break;
                     }
                     break;

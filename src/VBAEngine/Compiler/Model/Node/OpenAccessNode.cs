@@ -29,15 +29,15 @@ namespace VBAEngine.Compiler.Model.Node
 		{
 			switch (tokenType)
 			{
-				case 237:
+				case VBAParser.OPEN_ACCESS_READ:
 					mode = Microsoft.VisualBasic.OpenAccess.Read;
 					break;
 
-				case 239:
+				case VBAParser.OPEN_ACCESS_WRITE:
 					mode = Microsoft.VisualBasic.OpenAccess.Write;
 					break;
 
-				case 238:
+				case VBAParser.OPEN_ACCESS_READWRITE:
 					mode = Microsoft.VisualBasic.OpenAccess.ReadWrite;
 					break;
 			}

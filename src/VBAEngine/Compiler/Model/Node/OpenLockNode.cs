@@ -29,19 +29,19 @@ namespace VBAEngine.Compiler.Model.Node
 		{
 			switch (tokenType)
 			{
-				case 240:
+				case VBAParser.OPEN_LOCK_READ:
 					mode = Microsoft.VisualBasic.OpenShare.LockRead;
 					break;
 
-				case 243:
+				case VBAParser.OPEN_LOCK_WRITE:
 					mode = Microsoft.VisualBasic.OpenShare.LockWrite;
 					break;
 
-				case 241:
+				case VBAParser.OPEN_LOCK_READWRITE:
 					mode = Microsoft.VisualBasic.OpenShare.LockReadWrite;
 					break;
 
-				case 242:
+				case VBAParser.OPEN_LOCK_SHARED:
 					mode = Microsoft.VisualBasic.OpenShare.Shared;
 					break;
 			}

@@ -30,23 +30,23 @@ namespace VBAEngine.Compiler.Model.Node
 		{
 			switch (tokenType)
 			{
-				case 244:
+				case VBAParser.OPEN_MODE_APPEND:
 					mode = Microsoft.VisualBasic.OpenMode.Append;
 					break;
 
-				case 245:
+				case VBAParser.OPEN_MODE_BINARY:
 					mode = Microsoft.VisualBasic.OpenMode.Binary;
 					break;
 
-				case 246:
+				case VBAParser.OPEN_MODE_INPUT:
 					mode = Microsoft.VisualBasic.OpenMode.Input;
 					break;
 
-				case 247:
+				case VBAParser.OPEN_MODE_OUTPUT:
 					mode = Microsoft.VisualBasic.OpenMode.Output;
 					break;
 
-				case 248:
+				case VBAParser.OPEN_MODE_RANDOM:
 					mode = Microsoft.VisualBasic.OpenMode.Random;
 					break;
 			}

@@ -54,7 +54,7 @@ namespace VBAEngine.Compiler.Model.Node
 
 					// Each optional argument is searched for separately so that the push order is
 					// always access, lock, then length, with -1 for any clause that is absent.
-					bool flag = false;
+					bool found = false;
 					for (int i = 3; i < ChildCount; ++i)
 					{
 						var access = GetChild(i);
@@ -62,29 +62,29 @@ namespace VBAEngine.Compiler.Model.Node
 						if (access as OpenAccessNode != null)
 						{
 							g_f.LoadInt32(((OpenAccessNode)access).GetMode());
-							flag = true;
+							found = true;
 						}
 					}
 
-					if (!flag)
+					if (!found)
 						g_f.LoadInt32(-1);
 
-					flag = false;
+					found = false;
 					for (int i = 3; i < ChildCount; ++i)
 					{
-						var access = GetChild(i);
+						var lockClause = GetChild(i);
 
-						if (access as OpenLockNode != null)
+						if (lockClause as OpenLockNode != null)
 						{
-							g_f.LoadInt32(((OpenLockNode)access).GetMode());
-							flag = true;
+							g_f.LoadInt32(((OpenLockNode)lockClause).GetMode());
+							found = true;
 						}
 					}
 
-					if (!flag)
+					if (!found)
 						g_f.LoadInt32(-1);
 
-					flag = false;
+					found = false;
 					for (int i = 3; i < ChildCount; ++i)
 					{
 						var len = GetChild(i);
@@ -96,11 +96,11 @@ namespace VBAEngine.Compiler.Model.Node
 
 							DeclaredType.GetLongValueType().GenerateLetCoercionIL(g_f, len_expr.GetDeclaredType(), this);
 
-							flag = true;
+							found = true;
 						}
 					}
 
-					if (!flag)
+					if (!found)
 						g_f.LoadInt32(-1);
 
 					g_f.CallStatic(typeof(VBARuntime.Runtime.FileSystem).GetMethod("FileOpen"));

@@ -12,11 +12,6 @@ namespace VBAEngine.Compiler.Model.Node
 	internal class ParamNode : CommonNode
 	{
 		/// <summary>
-		/// A token type compared against this node's Type to mark a parameter as optional.
-		/// </summary>
-		private const int OptionalParamTokenType = 249;
-
-		/// <summary>
 		/// Cached result of GetDeclaredTypeInner; a null result is recomputed on every call.
 		/// </summary>
 		DeclaredType declaredType;
@@ -104,7 +99,7 @@ namespace VBAEngine.Compiler.Model.Node
 		/// </summary>
 		private DeclaredType GetDeclaredTypeInner()
 		{
-			var identifierNode = (IdentifierNode)this.GetIdentifierNode();
+			var identifierNode = this.GetIdentifierNode();
 			var callName = identifierNode.GetIdentifier();
 			var suffixType = identifierNode.GetDeclaredType() as DeclaredType;
 			DeclaredType specifiedType = null;
@@ -142,7 +137,7 @@ namespace VBAEngine.Compiler.Model.Node
 				declaredType, StaticSemanticsError.SyntaxError, this);
 			// The value parameter of Property Let/Set is always ByVal, whatever its declaration
 			// says.
-			var isOptional = this.Type == OptionalParamTokenType;
+			var isOptional = this.Type == VBAParser.OPTIONAL_PARAM;
 			var mechanismType = isValueParamNode || IsByVal()
 				? RuntimeParameter.MechanismType.ByVal
 				: RuntimeParameter.MechanismType.ByRef;

@@ -50,7 +50,7 @@ namespace VBAEngine.Compiler.Model.Node
 
 					// This token type marks Debug.Print, which has no file number, so only the
 					// output list is emitted.
-					if (Type == 65)
+					if (Type == VBAParser.DEBUG_PRINT)
 					{
 						output.GenerateIL(g_f, OutputListNode.OutputListType.Print);
 						g_f.CallStatic(typeof(VBARuntime.Runtime.FileSystem).GetMethod("DebugPrint"));

@@ -108,7 +108,7 @@ namespace VBAEngine.Compiler.Model.Node {
                 return new ControlInfo[0];
 
             foreach (ITree cld in moduleHeader.Children) {
-                if (cld.Type == 357) {
+                if (cld.Type == VBAParser.VB_CONTROL) {
                     string attribVal = ((ModuleAttributeNode)cld).GetStringValue();
                     ControlInfo ci = ParseControlValue(attribVal);
                     if (ci != null)

@@ -15,7 +15,7 @@ namespace VBAEngine.Compiler.Model.Node {
     internal class PropertyLHSDeclarationNode : SubroutineDeclarationNode {
 
         /// <summary>
-        /// Adds only IsLetOrSet to SubroutineDeclarationNode; the separate type marks Property Let
+        /// Adds only IsLet to SubroutineDeclarationNode; the separate type marks Property Let
         /// and Set declarations.
         /// </summary>
         public PropertyLHSDeclarationNode()
@@ -33,10 +33,10 @@ namespace VBAEngine.Compiler.Model.Node {
         /// <summary>
         /// プロパティがLetのとき偽、Setのとき真を返す
         /// </summary>
-        internal bool IsLetOrSet() {
-            // Relies on child 6 being the LHSModeNode, and on 269 being the token type the grammar
-            // gives to the Set keyword.
-            return this.GetChild(6).Type == 269;
+        internal bool IsLet() {
+            // Relies on child 6 being the LHSModeNode, which the parser builds with PROPERTY_LET
+            // for Let and PROPERTY_SET for Set.
+            return this.GetChild(6).Type == VBAParser.PROPERTY_LET;
         }
     }
 }

@@ -20,9 +20,8 @@ namespace VBAEngine.Compiler.Model.Node
             foreach (ITree tree in this.Children) {
                 ReDimVariableDclNode rvd = tree as ReDimVariableDclNode;
                 this.EnsureNotNull(rvd, StaticSemanticsError.Unexpected);
-                // Token type 263 is treated as the Preserve form; any other token type does a
-                // plain ReDim.
-                rvd.GenerateStatementIL(g, 263 == this.Type);
+                // A PRESERVE node is the Preserve form; any other token type does a plain ReDim.
+                rvd.GenerateStatementIL(g, VBAParser.PRESERVE == this.Type);
             }
         }
     }
@@ -47,8 +46,7 @@ namespace VBAEngine.Compiler.Model.Node
         }
         private ArrayDimNode GetArrayDimNode()
         {
-            ArrayDimNode arrayDim = this.GetChild(1) as ArrayDimNode;
-            return arrayDim;
+            return this.GetChild(1) as ArrayDimNode;
         }
 
         /// <summary>
@@ -96,7 +94,7 @@ namespace VBAEngine.Compiler.Model.Node
                     AccessLevel accessLevel = AccessLevel.Private;
                     Variable entity_f = new Variable(
                             procedure, name.Name, declType, accessLevel, false);
-                    procedure.AddChild(0, entity_f, simpleNameExpr);
+                    procedure.AddChild(Procedure.CATEGORY_VARIABLE, entity_f, simpleNameExpr);
 
                     this.entity = entity_f;
                 }

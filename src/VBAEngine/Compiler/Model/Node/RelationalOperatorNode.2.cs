@@ -224,42 +224,42 @@ namespace VBAEngine.Compiler.Model.Node
 
                         // IL has no single less-or-equal instruction, so both operands go into
                         // temporaries and are tested twice: first for less-than, then for equal.
-                        ILLocalVariable value1 = OperatorNode.CreateTemporaryVarieble(g, innerType);
-                        ILLocalVariable value2 = OperatorNode.CreateTemporaryVarieble(g,innerType);
+                        ILLocalVariable leftValue = OperatorNode.CreateTemporaryVariable(g, innerType);
+                        ILLocalVariable rightValue = OperatorNode.CreateTemporaryVariable(g,innerType);
 
-                        ILLabel labelTrue1 = g.CreateLabel();
-                        ILLabel labelTrue2 = g.CreateLabel();
+                        ILLabel labelTrue = g.CreateLabel();
+                        ILLabel labelEnd = g.CreateLabel();
 
-                        // The right value is on top of the stack, so value2 is stored before
-                        // value1.
-                        g.StoreVariable(value2);
-                        g.StoreVariable(value1);
+                        // The right value is on top of the stack, so rightValue is stored before
+                        // leftValue.
+                        g.StoreVariable(rightValue);
+                        g.StoreVariable(leftValue);
 
-                        g.LoadVariable(value1);
+                        g.LoadVariable(leftValue);
 
-                        g.LoadVariable(value2);
+                        g.LoadVariable(rightValue);
                         g.CompareLessThan();
-                        g.BranchIfTrue(labelTrue1);
+                        g.BranchIfTrue(labelTrue);
 
-                        g.LoadVariable(value1);
-                        g.LoadVariable(value2);
+                        g.LoadVariable(leftValue);
+                        g.LoadVariable(rightValue);
                         g.CompareEqual();
-                        g.BranchIfTrue(labelTrue1);
+                        g.BranchIfTrue(labelTrue);
 
 
                         // When neither test branched, false is pushed and control jumps past the
-                        // true branch. Both paths join at labelTrue2 with exactly one Boolean on
+                        // true branch. Both paths join at labelEnd with exactly one Boolean on
                         // the stack.
                         g.LoadBoolean(false);
-                        g.Branch(labelTrue2);
-                        g.DefineLabelPosition(labelTrue1);
+                        g.Branch(labelEnd);
+                        g.DefineLabelPosition(labelTrue);
                         g.LoadBoolean(true);
-                        g.DefineLabelPosition(labelTrue2, false);
+                        g.DefineLabelPosition(labelEnd, false);
 
                         // The temporaries are released only after the join label, so they stay
                         // reserved across both branches.
-                        g.ReleaseTemporaryVariable(value1);
-                        g.ReleaseTemporaryVariable(value2);
+                        g.ReleaseTemporaryVariable(leftValue);
+                        g.ReleaseTemporaryVariable(rightValue);
 
                         return datype;
                     }
@@ -374,38 +374,38 @@ namespace VBAEngine.Compiler.Model.Node
 
                         // The inline path tests greater-than and then equality on stored copies,
                         // because no single IL instruction covers greater-or-equal.
-                        ILLocalVariable value1 = OperatorNode.CreateTemporaryVarieble(g, innerType);
-                        ILLocalVariable value2 = OperatorNode.CreateTemporaryVarieble(g,innerType);
+                        ILLocalVariable leftValue = OperatorNode.CreateTemporaryVariable(g, innerType);
+                        ILLocalVariable rightValue = OperatorNode.CreateTemporaryVariable(g,innerType);
 
-                        ILLabel labelTrue1 = g.CreateLabel();
-                        ILLabel labelTrue2 = g.CreateLabel();
+                        ILLabel labelTrue = g.CreateLabel();
+                        ILLabel labelEnd = g.CreateLabel();
 
-                        // Storing value2 first pops the right operand, which is on top of the
+                        // Storing rightValue first pops the right operand, which is on top of the
                         // stack.
-                        g.StoreVariable(value2);
-                        g.StoreVariable(value1);
+                        g.StoreVariable(rightValue);
+                        g.StoreVariable(leftValue);
 
-                        g.LoadVariable(value1);
+                        g.LoadVariable(leftValue);
 
-                        g.LoadVariable(value2);
+                        g.LoadVariable(rightValue);
                         g.CompareGreaterThan();
-                        g.BranchIfTrue(labelTrue1);
+                        g.BranchIfTrue(labelTrue);
 
-                        g.LoadVariable(value1);
-                        g.LoadVariable(value2);
+                        g.LoadVariable(leftValue);
+                        g.LoadVariable(rightValue);
                         g.CompareEqual();
-                        g.BranchIfTrue(labelTrue1);
+                        g.BranchIfTrue(labelTrue);
 
 
-                        // Both branches meet at labelTrue2 with one Boolean on the stack.
+                        // Both branches meet at labelEnd with one Boolean on the stack.
                         g.LoadBoolean(false);
-                        g.Branch(labelTrue2);
-                        g.DefineLabelPosition(labelTrue1);
+                        g.Branch(labelEnd);
+                        g.DefineLabelPosition(labelTrue);
                         g.LoadBoolean(true);
-                        g.DefineLabelPosition(labelTrue2, false);
+                        g.DefineLabelPosition(labelEnd, false);
 
-                        g.ReleaseTemporaryVariable(value1);
-                        g.ReleaseTemporaryVariable(value2);
+                        g.ReleaseTemporaryVariable(leftValue);
+                        g.ReleaseTemporaryVariable(rightValue);
 
                         return datype;
                     }

@@ -57,7 +57,7 @@ namespace VBAEngine.Compiler.Model.Node
                     type = this.GetModule().ResolveImplicitDeclaredType(name.Name);
                 }
                 Variable variable = new Variable(current, name.Name, type, AccessLevel.Private, false);
-                current.AddChild(0, variable, this);
+                current.AddChild(Procedure.CATEGORY_VARIABLE, variable, this);
             }
         }
 
@@ -78,7 +78,7 @@ namespace VBAEngine.Compiler.Model.Node
                     type = this.GetModule().ResolveImplicitDeclaredType(name.Name);
                 }
                 StaticVariable variable = new StaticVariable(current, name.Name, type, AccessLevel.Private, false);
-                current.AddChild(0, variable, this);
+                current.AddChild(Procedure.CATEGORY_VARIABLE, variable, this);
                 return variable;
             }
             return null;
@@ -92,22 +92,22 @@ namespace VBAEngine.Compiler.Model.Node
         {
             // Some parent node kinds must never produce an implicit variable, so the name is left
             // unresolved for them.
-            switch (((ITree)this).Parent.Type)
+            switch (this.Parent.Type)
             {
-                case 153:
+                case VBAParser.INDEX_EXPRESSION:
                     return false;
-                case 236:
+                case VBAParser.OMITTED_INDEX_EXPRESSION:
                     return false;
-                case 286:
+                case VBAParser.REDIM_VARIABLE:
                     return false;
-                case 395:
+                case VBAParser.WITH_DICTIONARY_ACCESS_EXPRESSION:
                     return false;
-                case 396:
+                case VBAParser.WITH_MEMBER_ACCESS_EXPRESSION:
                     return false;
-                case 339:
-                    // The parent kind 339 counts as excluded only when its own parent is one of
-                    // the kinds 153 or 286.
-                    if ((((ITree)this).Parent.Parent.Type == 153) || (((ITree)this).Parent.Parent.Type == 286))
+                case VBAParser.TYPED:
+                    // A TYPED parent counts as excluded only when its own parent is an
+                    // INDEX_EXPRESSION or a REDIM_VARIABLE.
+                    if ((this.Parent.Parent.Type == VBAParser.INDEX_EXPRESSION) || (this.Parent.Parent.Type == VBAParser.REDIM_VARIABLE))
                     {
                         return false;
                     }
@@ -162,15 +162,15 @@ namespace VBAEngine.Compiler.Model.Node
                 if (child is ProcedureVariable)
                 {
                     // ProcedureVariableは取得時に親エンティティに変換する
-                    if (((ITree)this).Parent is CallStatementNode)
+                    if (this.Parent is CallStatementNode)
                     {
                         // CallステートメントのProcedureVariable
                         child = child.GetParent();
                     }
-                    else if (((ITree)this).Parent is IndexExpressionNode)
+                    else if (this.Parent is IndexExpressionNode)
                     {
                         // IndexExpressionのProcedureVariable
-                        if (((IndexExpressionNode)((ITree)this).Parent).GetLeftExpressionNode() == this)
+                        if (((IndexExpressionNode)this.Parent).GetLeftExpressionNode() == this)
                         {
                             // LeftPartがProcedureVariableならExpressionAccessが不要なので親エンティティに変換する
                             child = child.GetParent();
@@ -178,7 +178,7 @@ namespace VBAEngine.Compiler.Model.Node
                     }
                 }
 
-                TypedExpressionNode parent = ((ITree)this).Parent as TypedExpressionNode;
+                TypedExpressionNode parent = this.Parent as TypedExpressionNode;
                 // A String type suffix on a function name, for example Left$, swaps in the
                 // environment's String-returning variant of that function when one exists.
                 if ((null != child) && (null != parent) && (parent.GetSignType().ToValueType().GetTypeCode() == DeclaredTypeCode.StringValue))
@@ -211,7 +211,7 @@ namespace VBAEngine.Compiler.Model.Node
 
                 // An object variable that is indexed, such as obj(1), is read as a call to the
                 // class's default member.
-                if ((null != child) && (child.GetDeclaredType() is DeclaredClassType) && (((ITree)this).Parent is IndexExpressionNode))
+                if ((null != child) && (child.GetDeclaredType() is DeclaredClassType) && (this.Parent is IndexExpressionNode))
                 {
                     //  default memberの参照を考慮する
                     ComEntity comParent = ((DeclaredClassType)child.GetDeclaredType()).ClassModule.GetBaseEntity();
@@ -270,7 +270,7 @@ namespace VBAEngine.Compiler.Model.Node
 
             // Loads the object variable itself with an empty argument list; the indexes go to the
             // default member.
-            var classArgList = new ArgumentListNode(6, this.GetCurrentScope());
+            var classArgList = new ArgumentListNode(VBAParser.ARGUMENT_LIST, this.GetCurrentScope());
 
             //（埋め込む前）　スタック：[....]
             CommonNode.EnsureNotNull(entity, StaticSemanticsError.Unexpected, this);
@@ -387,12 +387,12 @@ namespace VBAEngine.Compiler.Model.Node
         {
             // Under a typed-suffix node the suffix comes from that parent, and the child token is
             // read without it.
-            if (((ITree)this).Parent is TypedExpressionNode)
+            if (this.Parent is TypedExpressionNode)
             {
-                type = ((TypedExpressionNode)((ITree)this).Parent).GetSignType();
-                return NameUtil.GetUntypedUnrestrictedNameValue(((ITree)this).GetChild(0));
+                type = ((TypedExpressionNode)this.Parent).GetSignType();
+                return NameUtil.GetUntypedUnrestrictedNameValue(this.GetChild(0));
             }
-            return NameUtil.GetUnrestrictedNameValue(((ITree)this).GetChild(0), out type);
+            return NameUtil.GetUnrestrictedNameValue(this.GetChild(0), out type);
         }
 
         /// <summary>

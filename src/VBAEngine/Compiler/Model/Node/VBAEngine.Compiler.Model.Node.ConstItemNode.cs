@@ -124,9 +124,9 @@ namespace VBAEngine.Compiler.Model.Node
                 Const constEntity = new Const(scope, constName, declaredType, access, constVal);
                 // The first AddChild argument differs between procedure and module scopes.
                 if (scope is Procedure)
-                    ((Procedure)scope).AddChild(1, constEntity, this);
+                    ((Procedure)scope).AddChild(Procedure.CATEGORY_CONST, constEntity, this);
                 else
-                    ((Module)scope).AddChild(2, constEntity, this);
+                    ((Module)scope).AddChild(Module.CATEGORY_CONST, constEntity, this);
                 entity = constEntity;
             }
             return entity;
@@ -134,9 +134,9 @@ namespace VBAEngine.Compiler.Model.Node
 
         private AccessLevel GetAccessLevel()
         {
-            // Parent of token type 180 always gets Private access; any other parent must be a
+            // A LOCAL_CONST_DECLARATION parent always gets Private access; any other parent must be a
             // ConstDeclarationNode, otherwise the cast throws.
-            if (Parent.Type == 180)
+            if (Parent.Type == VBAParser.LOCAL_CONST_DECLARATION)
                 return AccessLevel.Private;
             else
                 return ((ConstDeclarationNode)Parent).GetAccessLevel();
@@ -148,9 +148,9 @@ namespace VBAEngine.Compiler.Model.Node
             // a plain identifier.
             switch (Type)
             {
-                case 339:
+                case VBAParser.TYPED:
                     return (GetChild(0) as TypedNameNode).GetIdentifier();
-                case 351:
+                case VBAParser.UNTYPED:
                     return (GetChild(0) as IdentifierNode).GetIdentifier();
                 default:
                     // Ensure(false) throws, so the empty-string return is never reached.
@@ -174,9 +174,9 @@ namespace VBAEngine.Compiler.Model.Node
         {
             switch (Type)
             {
-                case 339:
+                case VBAParser.TYPED:
                     return VariableDclNode.GetTypedDeclaredType(this);
-                case 351:
+                case VBAParser.UNTYPED:
                     return VariableDclNode.GetUntypedDeclaredType(this, true, null);
                 default:
                     Ensure(false, StaticSemanticsError.Unexpected);

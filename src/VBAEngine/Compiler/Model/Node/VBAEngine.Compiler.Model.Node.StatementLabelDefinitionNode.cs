@@ -24,7 +24,7 @@ namespace VBAEngine.Compiler.Model.Node
             ITree child0 = GetChild(0);
             switch (child0.Type)
             {
-                case 151:
+                case VBAParser.IDENTIFIER_STATEMENT_LABEL:
                     IdentifierStatementLabelNode identLabelNode = child0 as IdentifierStatementLabelNode;
                     if (identLabelNode != null)
                     {
@@ -35,7 +35,7 @@ namespace VBAEngine.Compiler.Model.Node
                         return;
                     }
                     break;
-                case 166:
+                case VBAParser.Integer:
                     LineNumberLabelNode lineLabelNode = child0 as LineNumberLabelNode;
                     if (lineLabelNode != null)
                     {

@@ -50,8 +50,7 @@ namespace VBAEngine.Compiler.Model.Node
         /// <returns>メンバ名ノード</returns>
         private IScopeName GetMemberName(out IDeclaredType specifiedType)
         {
-            IScopeName name = NameUtil.GetUnrestrictedNameValue(((ITree)this).GetChild(0), out specifiedType);
-            return name;
+            return NameUtil.GetUnrestrictedNameValue(this.GetChild(0), out specifiedType);
         }
 
 
@@ -63,7 +62,7 @@ namespace VBAEngine.Compiler.Model.Node
                 IScopeName name = this.GetMemberName(out type);
 
                 // A With member access must have exactly one child, the member name.
-                this.Ensure(1 == ((ITree)this).ChildCount, StaticSemanticsError.Unexpected);
+                this.Ensure(1 == this.ChildCount, StaticSemanticsError.Unexpected);
 
                 IMemberAccessEntity parentEntity = this.GetWithExpressionNode().GetResolvedEntity() as IMemberAccessEntity;
                 this.EnsureNotNull(parentEntity, StaticSemanticsError.SyntaxError);

@@ -54,7 +54,7 @@ namespace VBAEngine.Compiler.Model.StandardLibrary
             // A call with no argument list is given an empty list, so a bare function name is
             // still coerced and executed like a call with arguments.
             if (argList == null)
-                argList = new ArgumentListNode(6, sourceLocation.GetCurrentScope());
+                argList = new ArgumentListNode(VBAParser.ARGUMENT_LIST, sourceLocation.GetCurrentScope());
             argList.GenerateCoercedArgumentAndExecuteIL(g, this, null, false, sourceLocation);
             return GetDeclaredType();
         }
