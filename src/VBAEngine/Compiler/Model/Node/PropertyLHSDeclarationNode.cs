@@ -31,7 +31,7 @@ namespace VBAEngine.Compiler.Model.Node {
         }
 
         /// <summary>
-        /// プロパティがLetのとき偽、Setのとき真を返す
+        /// True for a Property Let, false for a Property Set.
         /// </summary>
         internal bool IsLet() {
             // Relies on child 6 being the LHSModeNode, which the parser builds with PROPERTY_LET
