@@ -1,1066 +1,665 @@
-/*
- * Recognizes one class-module attribute line and reduces it to a single attribute tree node. The
- * rule method first lets a lookahead predictor choose one of nine alternatives: a hand-off to
- * common_attr, six Attribute_ lines whose value comes from boolean_literal_identifier, and two
- * whose value is a String token. The chosen alternative matches its tokens and subrules in order
- * and parks what it matched in rewrite streams. It then keeps only a ModuleAttributeNode of the
- * matching type, with the value as its one child, and drops the keyword, '=', whitespace and
- * line-ending pieces. Trees are built only when not backtracking, and while backtracking the
- * result at each start position is memoized so repeated speculative attempts are answered from the
- * memo.
- */
-using System;
-using System.CodeDom.Compiler;
-using System.Runtime.Remoting.Messaging;
-using System.Text.RegularExpressions;
-
+using System.Collections.Generic;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using Antlr.Runtime.Debug;
 
-using VBAEngine.Compiler.Model.Node;
-using StringNode =  VBAEngine.Compiler.Model.Node.StringNode;
-
-
- public partial  class VBAParser : Parser
+public partial class VBAParser : Parser
 {
-    // $ANTLR start "class_attr"
-    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:202:1: class_attr : ( common_attr -> common_attr | ws Attribute_ ws VB_globalnamespace_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_GLOBALNAMESPACE<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_creatable_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_CREATABLE<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_predeclaredid_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_PREDECLAREDID<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_exposed_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_EXPOSED<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_customizable_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_CUSTOMIZABLE<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_templatederived_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_TEMPLATEDERIVED<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_base_ ws '=' ws String ws LineEnd empty_lines -> ^( VB_BASE<ModuleAttributeNode> String ) | ws Attribute_ ws VB_control_ ws '=' ws String ws LineEnd empty_lines -> ^( VB_CONTROL<ModuleAttributeNode> String ) );
-    [GrammarRule("class_attr")]
-    private AstParserRuleReturnScope<CommonTree, IToken> class_attr()
-    {
-    	// Captures whether the parser was already in a failed state on entry. The finally block
-    	// memoizes only when this is true, so a call made while a failure is still pending never
-    	// records a misleading memo entry for this start position.
-    	bool evalPredicates = !state.failed;
-        // The return scope carries the start and stop tokens and the built tree back to the
-        // caller. It is returned on every path, including early failure returns, so callers must
-        // check state.failed rather than rely on the tree.
-        AstParserRuleReturnScope<CommonTree, IToken> retval = new AstParserRuleReturnScope<CommonTree, IToken>();
-        // The first lookahead token is the first token of this rule's span; it is later paired
-        // with Stop to set the tree's token boundaries and to bound an error node.
-        retval.Start = input.LT(1);
-        // The token index at entry is the key under which the outcome of this rule is memoized
-        // while backtracking.
-        int class_attr_StartIndex = input.Index;
-        // Root of the tree under construction. Every alternative replaces this null with a nil
-        // node before adding children, so it is never null once a case has run.
-        CommonTree root_0 = null;
-
-        // Token labels, one set per alternative. Each alternative writes only its own labels; the
-        // tree is built from the rewrite streams, not from these variables.
-        IToken Attribute__991 = null;
-        IToken VB_globalnamespace__993 = null;
-        IToken char_literal_47_995 = null;
-        IToken LineEnd_998 = null;
-        IToken Attribute__1002 = null;
-        IToken VB_creatable__1004 = null;
-        IToken char_literal_47_1006 = null;
-        IToken LineEnd_1009 = null;
-        IToken Attribute__1013 = null;
-        IToken VB_predeclaredid__1015 = null;
-        IToken char_literal_47_1017 = null;
-        IToken LineEnd_1020 = null;
-        IToken Attribute__1024 = null;
-        IToken VB_exposed__1026 = null;
-        IToken char_literal_47_1028 = null;
-        IToken LineEnd_1032 = null;
-        IToken Attribute__1035 = null;
-        IToken VB_customizable__1037 = null;
-        IToken char_literal_47_1039 = null;
-        IToken LineEnd_1042 = null;
-        IToken Attribute__1046 = null;
-        IToken VB_templatederived__1048 = null;
-        IToken char_literal_47_1050 = null;
-        IToken LineEnd_1053 = null;
-        IToken Attribute__1058 = null;
-        IToken VB_base__1060 = null;
-        IToken char_literal_47_1062 = null;
-        IToken String_1064 = null;
-        IToken LineEnd_1066 = null;
-        IToken Attribute__1069 = null;
-        IToken VB_control__1071 = null;
-        IToken char_literal_47_1073 = null;
-        IToken String_1075 = null;
-        IToken LineEnd_1077 = null;
-        // Labels for subrule results (common_attr, ws, boolean_literal_identifier, empty_lines),
-        // again one per position in each alternative, so any alternative's subrule trees can be
-        // fed into the streams below.
-        AstParserRuleReturnScope<CommonTree, IToken> common_attr983 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws984 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws985 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws986 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws987 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws988 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws989 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> boolean_literal_identifier990 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1000 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1003 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> boolean_literal_identifier1004 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1005 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1007 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1008 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1010 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1011 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1014 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1016 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> boolean_literal_identifier1017 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1018 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1019 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1022 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1023 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1025 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1027 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1029 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> boolean_literal_identifier1030 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1031 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1033 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1034 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1036 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1038 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1040 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1041 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> boolean_literal_identifier1043 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1044 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1045 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1047 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1049 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1051 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1052 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1055 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> boolean_literal_identifier1056 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1057 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1059 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1061 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1063 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1065 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1067 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1068 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1070 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1072 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1074 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> ws1076 = null;
-        AstParserRuleReturnScope<CommonTree, IToken> empty_lines1078 = null;
-
-        // Each rewrite stream collects the tokens or subtrees of one kind matched by the running
-        // alternative, in match order. The rewrite step then pulls the elements it keeps from
-        // these streams; elements never pulled simply do not appear in the output tree.
-        RewriteRuleTokenStream stream_Attribute_ = new RewriteRuleTokenStream(adaptor,"token Attribute_");
-        RewriteRuleTokenStream stream_VB_globalnamespace_ = new RewriteRuleTokenStream(adaptor,"token VB_globalnamespace_");
-        // Collects the token matched where the rule expects '='. It is filled in every Attribute_
-        // alternative but no rewrite pulls from it, so '=' never reaches the tree.
-        RewriteRuleTokenStream stream_421 = new RewriteRuleTokenStream(adaptor,"token 421");
-        RewriteRuleTokenStream stream_LineEnd = new RewriteRuleTokenStream(adaptor,"token LineEnd");
-        RewriteRuleTokenStream stream_VB_creatable_ = new RewriteRuleTokenStream(adaptor,"token VB_creatable_");
-        RewriteRuleTokenStream stream_VB_predeclaredid_ = new RewriteRuleTokenStream(adaptor,"token VB_predeclaredid_");
-        RewriteRuleTokenStream stream_VB_exposed_ = new RewriteRuleTokenStream(adaptor,"token VB_exposed_");
-        RewriteRuleTokenStream stream_VB_customizable_ = new RewriteRuleTokenStream(adaptor,"token VB_customizable_");
-        RewriteRuleTokenStream stream_VB_templatederived_ = new RewriteRuleTokenStream(adaptor,"token VB_templatederived_");
-        RewriteRuleTokenStream stream_VB_base_ = new RewriteRuleTokenStream(adaptor,"token VB_base_");
-        RewriteRuleTokenStream stream_String = new RewriteRuleTokenStream(adaptor,"token String");
-        RewriteRuleTokenStream stream_VB_control_ = new RewriteRuleTokenStream(adaptor,"token VB_control_");
-        // Subtree streams for subrule results. Only stream_boolean_literal_identifier is read
-        // during rewriting; the ws and empty_lines trees are collected and then left behind.
-        RewriteRuleSubtreeStream stream_ws = new RewriteRuleSubtreeStream(adaptor,"rule ws");
-        RewriteRuleSubtreeStream stream_boolean_literal_identifier = new RewriteRuleSubtreeStream(adaptor,"rule boolean_literal_identifier");
-        RewriteRuleSubtreeStream stream_empty_lines = new RewriteRuleSubtreeStream(adaptor,"rule empty_lines");
-        // Recognition errors raised anywhere below, including a failed prediction, land in the
-        // catch at the end, and the finally block always runs, even after the early returns on
-        // state.failed.
-        try 
-    	{
-    	    // While backtracking, a memo hit for this rule at this position skips the work: the
-    	    // runtime either moves the input past the earlier successful match or sets
-    	    // state.failed, and the retval returned here carries no tree. The number passed here
-    	    // must match the one given to Memoize below.
-    	    if ( (state.backtracking > 0) && AlreadyParsedRule(input, 6) ) 
-    	    {
-    	    	return retval;
-    	    }
-            // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:203:6: ( common_attr -> common_attr | ws Attribute_ ws VB_globalnamespace_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_GLOBALNAMESPACE<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_creatable_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_CREATABLE<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_predeclaredid_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_PREDECLAREDID<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_exposed_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_EXPOSED<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_customizable_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_CUSTOMIZABLE<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_templatederived_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines -> ^( VB_TEMPLATEDERIVED<ModuleAttributeNode> boolean_literal_identifier ) | ws Attribute_ ws VB_base_ ws '=' ws String ws LineEnd empty_lines -> ^( VB_BASE<ModuleAttributeNode> String ) | ws Attribute_ ws VB_control_ ws '=' ws String ws LineEnd empty_lines -> ^( VB_CONTROL<ModuleAttributeNode> String ) )
-            int alt6 = 9;
-            try 
-            {
-                // The predictor looks ahead past the shared leading ws and Attribute_ tokens to
-                // the attribute-name token, which is what separates alternatives 2 to 9. For
-                // example, a line whose name token is VB_base_ yields 8. The initial value of alt6
-                // is always overwritten or the call throws.
-                alt6 = dfa6.Predict(input);
-            }
-            catch (NoViableAltException) 
-            {
-            	// A NoViableAltException is a RecognitionException, so rethrowing sends it to the
-            	// outer catch, where it is reported and the parser resynchronizes; no alternative
-            	// runs in that case.
-            	throw;
-            }
-            // Each case matches its sequence left to right and returns immediately if any element
-            // fails during backtracking. Only when backtracking is zero does it build the output
-            // tree.
-            switch (alt6) 
-            {
-                // Alternative 1 passes the line through to common_attr unchanged; its tree becomes
-                // this rule's result with no wrapping node.
-                case 1 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:204:3: common_attr
-                    {
-                    	// A nil root is a placeholder list; adding common_attr's tree under it and
-                    	// then applying RulePostProcessing at the end collapses it to that single
-                    	// child.
-                    	root_0 = (CommonTree)adaptor.Nil();
-
-                    	// The follow set pushed before each subrule call lets error recovery
-                    	// inside the subrule know which tokens may legally come next here. It must
-                    	// be popped right after the call so the stack stays balanced.
-                    	PushFollow(Follow._common_attr_in_class_attr1120);
-                    	common_attr983 = common_attr();
-                    	PopFollow();
-                    	// During backtracking, a mismatch sets state.failed instead of throwing;
-                    	// returning at once passes that failure up to the caller, which drives the
-                    	// speculative parse.
-                    	if (state.failed) return retval;
-                    	// Speculative passes build no trees, so the child is attached only on the
-                    	// real parse.
-                    	if ( state.backtracking == 0 ) adaptor.AddChild(root_0, common_attr983.Tree);
-
-
-                    }
-                    break;
-                // Alternative 2: a global-namespace attribute with a boolean value. Of everything
-                // matched, only the boolean_literal_identifier subtree survives into the output.
-                case 2 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:205:5: ws Attribute_ ws VB_globalnamespace_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines
-                    {
-                    	// Leading whitespace before Attribute_ goes through the ws subrule, so an
-                    	// indented attribute line is accepted as well.
-                    	PushFollow(Follow._ws_in_class_attr1138);
-                    	ws984 = ws();
-                    	PopFollow();
-                    	// Each element is followed by this failure check. Without it, a failed
-                    	// speculative match would continue consuming input as if it had succeeded.
-                    	if (state.failed) return retval; 
-                    	// Results are queued in the rewrite stream only on the real parse, which
-                    	// matches the rewrite block below that also runs only when backtracking is
-                    	// zero.
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws984.Tree);
-
-                    	// Match consumes the token when it has the expected type. Outside
-                    	// backtracking, a mismatch goes to the runtime's mismatch recovery, which
-                    	// can throw into the catch below; during backtracking it only sets
-                    	// state.failed.
-                    	Attribute__991=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1140); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__991);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1142);
-                    	ws985 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws985.Tree);
-
-                    	// The attribute-name token is what the predictor keyed on. It is matched
-                    	// here for consumption and checking only, because the node type in the
-                    	// rewrite already encodes which attribute this is.
-                    	VB_globalnamespace__993=(IToken)Match(input,VB_globalnamespace_,Follow._VB_globalnamespace__in_class_attr1144); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_globalnamespace_.Add(VB_globalnamespace__993);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1146);
-                    	ws986 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws986.Tree);
-
-                    	// The token type matched here is the one the rule uses for '=', and the
-                    	// same type appears in every Attribute_ alternative.
-                    	char_literal_47_995=(IToken)Match(input,T__421,Follow._421_in_class_attr1148); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_995);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1150);
-                    	ws987 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws987.Tree);
-
-                    	// The value subrule's tree is the one element the rewrite below keeps; the
-                    	// pushed follow set lets its error recovery resynchronize on the following
-                    	// ws.
-                    	PushFollow(Follow._boolean_literal_identifier_in_class_attr1152);
-                    	boolean_literal_identifier990 = boolean_literal_identifier();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_boolean_literal_identifier.Add(boolean_literal_identifier990.Tree);
-
-                    	PushFollow(Follow._ws_in_class_attr1154);
-                    	ws988 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws988.Tree);
-
-                    	// The LineEnd token requires the attribute to end its line. Anything left
-                    	// over after the value and trailing ws makes this match fail.
-                    	LineEnd_998=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1156); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_998);
-
-
-                    	// empty_lines consumes any blank lines after the attribute line, so the
-                    	// next rule starts on real content; its tree is discarded by the rewrite.
-                    	PushFollow(Follow._empty_lines_in_class_attr1158);
-                    	empty_lines1000 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1000.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          boolean_literal_identifier
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	// root_0 is still null at this point in this alternative; it is stored
-                    	// only so the retval-based stream can be built from it.
-                    	retval.Tree = root_0;
-                    	// This stream over retval's current tree is not pulled from by the rewrite
-                    	// below.
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	// A fresh nil root receives the rewritten tree, so the output contains
-                    	// nothing collected before the rewrite.
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 208:3: -> ^( VB_GLOBALNAMESPACE<ModuleAttributeNode> boolean_literal_identifier )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:208:6: ^( VB_GLOBALNAMESPACE<ModuleAttributeNode> boolean_literal_identifier )
-                    	    {
-                    	    // root_1 starts as a nil placeholder and is replaced by BecomeRoot on
-                    	    // the next line.
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // BecomeRoot makes the new ModuleAttributeNode the root. Because
-                    	    // root_1 is an empty nil, the result is just the new node, typed
-                    	    // VB_GLOBALNAMESPACE.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_GLOBALNAMESPACE), root_1);
-
-                    	    // NextTree returns the single boolean subtree queued above. It is safe
-                    	    // here because this block runs only when backtracking is zero, the
-                    	    // same condition under which the subtree was added.
-                    	    adaptor.AddChild(root_1, stream_boolean_literal_identifier.NextTree());
-
-                    	    // The attribute node hangs under the nil root_0. RulePostProcessing
-                    	    // later lifts it out as the rule's whole result.
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	// retval.Tree now holds nil → ^(VB_GLOBALNAMESPACE value). The final
-                    	// post-processing step reduces that to the attribute node itself.
-                    	retval.Tree = root_0;}
-                    }
-                    // Leaving the switch skips the other alternatives and goes to the shared
-                    // stop-token and boundary step.
-                    break;
-                // Alternative 3: a creatable attribute with a boolean value. The match steps and
-                // rewrite mirror alternative 2; only the name token and the node type differ.
-                case 3 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:212:5: ws Attribute_ ws VB_creatable_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1187);
-                    	ws989 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws989.Tree);
-
-                    	Attribute__1002=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1189); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1002);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1191);
-                    	ws1003 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1003.Tree);
-
-                    	// The VB_creatable_ token must follow Attribute_ and ws here; it is the
-                    	// token that led the predictor to choose this alternative.
-                    	VB_creatable__1004=(IToken)Match(input,VB_creatable_,Follow._VB_creatable__in_class_attr1193); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_creatable_.Add(VB_creatable__1004);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1195);
-                    	ws1005 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1005.Tree);
-
-                    	char_literal_47_1006=(IToken)Match(input,T__421,Follow._421_in_class_attr1197); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1006);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1199);
-                    	ws1007 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1007.Tree);
-
-                    	// The boolean value subtree is the only piece carried into the
-                    	// VB_CREATABLE node.
-                    	PushFollow(Follow._boolean_literal_identifier_in_class_attr1201);
-                    	boolean_literal_identifier1004 = boolean_literal_identifier();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_boolean_literal_identifier.Add(boolean_literal_identifier1004.Tree);
-
-                    	PushFollow(Follow._ws_in_class_attr1203);
-                    	ws1008 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1008.Tree);
-
-                    	LineEnd_1009=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1205); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1009);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1207);
-                    	empty_lines1011 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1011.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          boolean_literal_identifier
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 213:3: -> ^( VB_CREATABLE<ModuleAttributeNode> boolean_literal_identifier )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:213:6: ^( VB_CREATABLE<ModuleAttributeNode> boolean_literal_identifier )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // The root is a ModuleAttributeNode typed VB_CREATABLE, so later
-                    	    // stages tell attributes apart by node type rather than by a kept name
-                    	    // token.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_CREATABLE), root_1);
-
-                    	    // This is the sole child of the VB_CREATABLE node, taken from the
-                    	    // value stream filled during matching.
-                    	    adaptor.AddChild(root_1, stream_boolean_literal_identifier.NextTree());
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-                // Alternative 4: a predeclared-id attribute with a boolean value, following the
-                // same token sequence as alternatives 2 and 3.
-                case 4 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:217:5: ws Attribute_ ws VB_predeclaredid_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1242);
-                    	ws1010 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1010.Tree);
-
-                    	Attribute__1013=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1244); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1013);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1246);
-                    	ws1014 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1014.Tree);
-
-                    	// The VB_predeclaredid_ token sits in the name position, which is the
-                    	// point where this alternative differs from the others.
-                    	VB_predeclaredid__1015=(IToken)Match(input,VB_predeclaredid_,Follow._VB_predeclaredid__in_class_attr1248); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_predeclaredid_.Add(VB_predeclaredid__1015);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1250);
-                    	ws1016 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1016.Tree);
-
-                    	char_literal_47_1017=(IToken)Match(input,T__421,Follow._421_in_class_attr1252); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1017);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1254);
-                    	ws1018 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1018.Tree);
-
-                    	PushFollow(Follow._boolean_literal_identifier_in_class_attr1256);
-                    	boolean_literal_identifier1017 = boolean_literal_identifier();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_boolean_literal_identifier.Add(boolean_literal_identifier1017.Tree);
-
-                    	PushFollow(Follow._ws_in_class_attr1258);
-                    	ws1019 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1019.Tree);
-
-                    	LineEnd_1020=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1260); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1020);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1262);
-                    	empty_lines1022 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1022.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          boolean_literal_identifier
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 218:3: -> ^( VB_PREDECLAREDID<ModuleAttributeNode> boolean_literal_identifier )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:218:6: ^( VB_PREDECLAREDID<ModuleAttributeNode> boolean_literal_identifier )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // For input of the form ws Attribute_ ws VB_predeclaredid_ ws '=' ws
-                    	    // boolean ws LineEnd, the result after post-processing is a
-                    	    // VB_PREDECLAREDID node with the boolean subtree as its only child.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_PREDECLAREDID), root_1);
-
-                    	    adaptor.AddChild(root_1, stream_boolean_literal_identifier.NextTree());
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-                // Alternative 5: an exposed attribute with a boolean value, following the same
-                // sequence as the other boolean alternatives.
-                case 5 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:222:5: ws Attribute_ ws VB_exposed_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1293);
-                    	ws1023 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1023.Tree);
-
-                    	Attribute__1024=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1295); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1024);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1297);
-                    	ws1025 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1025.Tree);
-
-                    	// The VB_exposed_ token is consumed in the name position; like the other
-                    	// name tokens, it is not copied into the output tree.
-                    	VB_exposed__1026=(IToken)Match(input,VB_exposed_,Follow._VB_exposed__in_class_attr1299); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_exposed_.Add(VB_exposed__1026);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1301);
-                    	ws1027 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1027.Tree);
-
-                    	char_literal_47_1028=(IToken)Match(input,T__421,Follow._421_in_class_attr1303); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1028);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1305);
-                    	ws1029 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1029.Tree);
-
-                    	PushFollow(Follow._boolean_literal_identifier_in_class_attr1307);
-                    	boolean_literal_identifier1030 = boolean_literal_identifier();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_boolean_literal_identifier.Add(boolean_literal_identifier1030.Tree);
-
-                    	PushFollow(Follow._ws_in_class_attr1309);
-                    	ws1031 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1031.Tree);
-
-                    	LineEnd_1032=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1311); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1032);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1313);
-                    	empty_lines1033 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1033.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          boolean_literal_identifier
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 223:3: -> ^( VB_EXPOSED<ModuleAttributeNode> boolean_literal_identifier )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:223:6: ^( VB_EXPOSED<ModuleAttributeNode> boolean_literal_identifier )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // Example: for ws Attribute_ ws VB_exposed_ ws '=' ws boolean ws
-                    	    // LineEnd empty_lines, the predictor returns 5, eleven elements are
-                    	    // matched, and the result is a VB_EXPOSED node whose one child is the
-                    	    // boolean subtree.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_EXPOSED), root_1);
-
-                    	    adaptor.AddChild(root_1, stream_boolean_literal_identifier.NextTree());
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-                // Alternative 6: a customizable attribute with a boolean value, following the same
-                // sequence as the other boolean alternatives.
-                case 6 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:227:5: ws Attribute_ ws VB_customizable_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1350);
-                    	ws1034 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1034.Tree);
-
-                    	Attribute__1035=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1352); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1035);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1354);
-                    	ws1036 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1036.Tree);
-
-                    	// The VB_customizable_ token is consumed in the name position; a different
-                    	// name token here would have sent the predictor to another case.
-                    	VB_customizable__1037=(IToken)Match(input,VB_customizable_,Follow._VB_customizable__in_class_attr1356); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_customizable_.Add(VB_customizable__1037);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1358);
-                    	ws1038 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1038.Tree);
-
-                    	char_literal_47_1039=(IToken)Match(input,T__421,Follow._421_in_class_attr1360); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1039);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1362);
-                    	ws1040 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1040.Tree);
-
-                    	PushFollow(Follow._boolean_literal_identifier_in_class_attr1364);
-                    	boolean_literal_identifier1043 = boolean_literal_identifier();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_boolean_literal_identifier.Add(boolean_literal_identifier1043.Tree);
-
-                    	PushFollow(Follow._ws_in_class_attr1366);
-                    	ws1041 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1041.Tree);
-
-                    	LineEnd_1042=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1368); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1042);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1370);
-                    	empty_lines1044 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1044.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          boolean_literal_identifier
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 228:3: -> ^( VB_CUSTOMIZABLE<ModuleAttributeNode> boolean_literal_identifier )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:228:6: ^( VB_CUSTOMIZABLE<ModuleAttributeNode> boolean_literal_identifier )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // The node type VB_CUSTOMIZABLE, rather than the matched name token,
-                    	    // is what identifies this attribute in the output.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_CUSTOMIZABLE), root_1);
-
-                    	    adaptor.AddChild(root_1, stream_boolean_literal_identifier.NextTree());
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-                // Alternative 7: a template-derived attribute, the last of the boolean-valued
-                // forms.
-                case 7 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:232:5: ws Attribute_ ws VB_templatederived_ ws '=' ws boolean_literal_identifier ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1402);
-                    	ws1045 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1045.Tree);
-
-                    	Attribute__1046=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1404); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1046);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1406);
-                    	ws1047 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1047.Tree);
-
-                    	// The VB_templatederived_ token is consumed in the name position of the
-                    	// shared sequence.
-                    	VB_templatederived__1048=(IToken)Match(input,VB_templatederived_,Follow._VB_templatederived__in_class_attr1408); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_templatederived_.Add(VB_templatederived__1048);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1410);
-                    	ws1049 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1049.Tree);
-
-                    	char_literal_47_1050=(IToken)Match(input,T__421,Follow._421_in_class_attr1412); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1050);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1414);
-                    	ws1051 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1051.Tree);
-
-                    	PushFollow(Follow._boolean_literal_identifier_in_class_attr1416);
-                    	boolean_literal_identifier1056 = boolean_literal_identifier();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_boolean_literal_identifier.Add(boolean_literal_identifier1056.Tree);
-
-                    	PushFollow(Follow._ws_in_class_attr1418);
-                    	ws1052 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1052.Tree);
-
-                    	LineEnd_1053=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1420); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1053);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1422);
-                    	empty_lines1055 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1055.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          boolean_literal_identifier
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 233:3: -> ^( VB_TEMPLATEDERIVED<ModuleAttributeNode> boolean_literal_identifier )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:233:6: ^( VB_TEMPLATEDERIVED<ModuleAttributeNode> boolean_literal_identifier )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // The result is a VB_TEMPLATEDERIVED node with the boolean subtree as
-                    	    // its child, built the same way as the other boolean alternatives.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_TEMPLATEDERIVED), root_1);
-
-                    	    adaptor.AddChild(root_1, stream_boolean_literal_identifier.NextTree());
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-                // Alternative 8: a base attribute whose value is a String token instead of a
-                // boolean subrule, so the value goes through stream_String.
-                case 8 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:237:5: ws Attribute_ ws VB_base_ ws '=' ws String ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1451);
-                    	ws1057 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1057.Tree);
-
-                    	Attribute__1058=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1453); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1058);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1455);
-                    	ws1059 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1059.Tree);
-
-                    	// The VB_base_ token in the name position is what distinguishes this
-                    	// alternative from the VB_control_ one, which has the same String-valued
-                    	// shape.
-                    	VB_base__1060=(IToken)Match(input,VB_base_,Follow._VB_base__in_class_attr1457); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_base_.Add(VB_base__1060);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1459);
-                    	ws1061 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1061.Tree);
-
-                    	char_literal_47_1062=(IToken)Match(input,T__421,Follow._421_in_class_attr1461); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1062);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1463);
-                    	ws1063 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1063.Tree);
-
-                    	// The value must be a single String token. A non-string value fails the
-                    	// match, or leads the predictor away from this case.
-                    	String_1064=(IToken)Match(input,String,Follow._String_in_class_attr1465); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_String.Add(String_1064);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1467);
-                    	ws1065 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1065.Tree);
-
-                    	LineEnd_1066=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1469); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1066);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1471);
-                    	empty_lines1067 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1067.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          String
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 238:3: -> ^( VB_BASE<ModuleAttributeNode> String )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:238:6: ^( VB_BASE<ModuleAttributeNode> String )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // The root is a ModuleAttributeNode typed VB_BASE.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_BASE), root_1);
-
-                    	    // The String token is wrapped in a StringNode, not added as a plain
-                    	    // token node, so the child has that node class. NextToken returns the
-                    	    // one String token queued above.
-                    	    adaptor.AddChild( root_1, new  StringNode(stream_String.NextToken())  );
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-                // Alternative 9: a control attribute, shaped like alternative 8 with VB_control_
-                // in the name position and a String value.
-                case 9 :
-                    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:242:5: ws Attribute_ ws VB_control_ ws '=' ws String ws LineEnd empty_lines
-                    {
-                    	PushFollow(Follow._ws_in_class_attr1516);
-                    	ws1068 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1068.Tree);
-
-                    	Attribute__1069=(IToken)Match(input,Attribute_,Follow._Attribute__in_class_attr1518); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_Attribute_.Add(Attribute__1069);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1520);
-                    	ws1070 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1070.Tree);
-
-                    	// The VB_control_ token is consumed in the name position; it is the last
-                    	// way a line can match this rule.
-                    	VB_control__1071=(IToken)Match(input,VB_control_,Follow._VB_control__in_class_attr1522); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_VB_control_.Add(VB_control__1071);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1524);
-                    	ws1072 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1072.Tree);
-
-                    	char_literal_47_1073=(IToken)Match(input,T__421,Follow._421_in_class_attr1526); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_421.Add(char_literal_47_1073);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1528);
-                    	ws1074 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1074.Tree);
-
-                    	// The String value token is queued for the rewrite, which wraps it in a
-                    	// StringNode.
-                    	String_1075=(IToken)Match(input,String,Follow._String_in_class_attr1530); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_String.Add(String_1075);
-
-
-                    	PushFollow(Follow._ws_in_class_attr1532);
-                    	ws1076 = ws();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_ws.Add(ws1076.Tree);
-
-                    	LineEnd_1077=(IToken)Match(input,LineEnd,Follow._LineEnd_in_class_attr1534); if (state.failed) return retval; 
-                    	if ( state.backtracking == 0 ) stream_LineEnd.Add(LineEnd_1077);
-
-
-                    	PushFollow(Follow._empty_lines_in_class_attr1536);
-                    	empty_lines1078 = empty_lines();
-                    	PopFollow();
-                    	if (state.failed) return retval; 
-                    	if ( (state.backtracking == 0) ) stream_empty_lines.Add(empty_lines1078.Tree);
-
-                    	// AST REWRITE
-                    	// elements:          String
-                    	// rule labels:       retval
-                    	if ( state.backtracking == 0 ) {
-                    	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-
-                    	root_0 = (CommonTree)adaptor.Nil();
-                    	// 243:3: -> ^( VB_CONTROL<ModuleAttributeNode> String )
-                    	{
-                    	    // D:\\GitHub\\VBAInterpreter\\VBAParser\\Compiler\\VBA.g:243:6: ^( VB_CONTROL<ModuleAttributeNode> String )
-                    	    {
-                    	    CommonTree root_1 = (CommonTree)adaptor.Nil();
-                    	    // The root is a ModuleAttributeNode typed VB_CONTROL.
-                    	    root_1 = (CommonTree)adaptor.BecomeRoot(new ModuleAttributeNode(VB_CONTROL), root_1);
-
-                    	    // Just as for VB_BASE, the String token is wrapped in a StringNode and
-                    	    // becomes the node's only child.
-                    	    adaptor.AddChild( root_1, new  StringNode(stream_String.NextToken())  );
-
-                    	    adaptor.AddChild(root_0, root_1);
-                    	    }
-
-                    	}
-
-                    	retval.Tree = root_0;}
-                    }
-                    break;
-
-            }
-            // LT(-1) is the last token consumed, which ends this rule's span. For the Attribute_
-            // alternatives this is the final token taken by empty_lines, or the LineEnd if
-            // empty_lines consumed nothing.
-            retval.Stop = input.LT(-1);
-
-            // Post-processing and token boundaries apply only on the real parse, because
-            // speculative passes built no tree.
-            if ( state.backtracking == 0 )
-            {
-            	// RulePostProcessing turns a nil root with one child into that child, so the
-            	// caller gets the attribute node, or common_attr's tree, directly rather than a
-            	// nil wrapper.
-            	retval.Tree = (CommonTree)adaptor.RulePostProcessing(root_0);
-            	// The start and stop tokens are stamped onto the tree so later stages can map the
-            	// node back to its span in the input.
-            	adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
-            }
-        }
-        	catch (RecognitionException re) 
-    	{
-    	        // The runtime reports the error unless it is already in error-recovery mode, which
-    	        // keeps a cascade of errors from one bad line from being reported repeatedly.
-    	        ReportError(re);
-    	        // Recover skips tokens until it reaches one in the follow set built from the
-    	        // pushed follow stack, so parsing resumes after the bad attribute line.
-    	        Recover(input,re);
-    	    // The result becomes an error node covering the tokens from the rule's start up to the
-    	    // last consumed token, so callers still get a tree and can spot the bad span.
-    	    retval.Tree = (CommonTree)adaptor.ErrorNode(input, retval.Start, input.LT(-1), re);
-    	    }
-        	finally 
-    	{
-            // Memoization applies only inside a speculative parse, and only if the rule was not
-            // entered already failed. Because finally runs after the early returns too, both
-            // successes and failures are recorded.
-            if ( evalPredicates && (state.backtracking > 0) ) 
-            {
-                // Records for this rule and start index either where the match stopped or that it
-                // failed. The check at the top of the method reads this entry on the next
-                // speculative visit.
-                Memoize(input, 6, class_attr_StartIndex);            	
-            }
-        }
-        // The same scope is returned whether the rule succeeded, failed during backtracking, or
-        // recovered from an error; state.failed and the tree type tell these cases apart.
-        return retval;
-    }
-
+	public const int EOF=-1;
+	public const int AMPM=4;
+	public const int ANY=5;
+	public const int ARGUMENT_LIST=6;
+	public const int ARRAY_DIM=7;
+	public const int ARRAY_TYPE=8;
+	public const int Abs_=9;
+	public const int Access_=10;
+	public const int Addressof_=11;
+	public const int Alias_=12;
+	public const int Any_=14;
+	public const int Append_=15;
+	public const int Array_=16;
+	public const int As_=17;
+	public const int BOOLEAN=19;
+	public const int BYREF=20;
+	public const int BYTE=21;
+	public const int BYVAL=22;
+	public const int Base_=23;
+	public const int Binary_=24;
+	public const int Byref_=26;
+	public const int Byval_=28;
+	public const int CALL_STATEMENT=29;
+	public const int CC_EOL=30;
+	public const int CC_EXPRESSION=31;
+	public const int CLASS_MODULE=32;
+	public const int CP932_EXCEPTION=33;
+	public const int CP932_INITIAL_CHARACTER=34;
+	public const int CP932_INITIAL_EXCEPTION=35;
+	public const int CP932_SUBSEQUENT_CHARACTER=36;
+	public const int CURRENCY=37;
+	public const int Call_=38;
+	public const int Cbool_=40;
+	public const int Cbyte_=41;
+	public const int Ccur_=42;
+	public const int Cdate_=43;
+	public const int Cdbl_=44;
+	public const int Cdec_=45;
+	public const int Cint_=47;
+	public const int Circle_=48;
+	public const int Clng_=49;
+	public const int Clnglng_=50;
+	public const int Clngptr_=51;
+	public const int Close_=52;
+	public const int Compare_=53;
+	public const int Const_=54;
+	public const int Csng_=55;
+	public const int Cstr_=56;
+	public const int Cvar_=58;
+	public const int Cverr_=59;
+	public const int DATE=60;
+	public const int DATE_OR_TIME=61;
+	public const int DATE_SEPARATOR=62;
+	public const int DATE_VALUE=63;
+	public const int DECIMAL_LITERAL=67;
+	public const int DEFAULT=68;
+	public const int DEFINED_TYPE=69;
+	public const int DICTIONARY_ACCESS_EXPRESSION=70;
+	public const int DIGIT=71;
+	public const int DIM_SPEC=72;
+	public const int DOUBLE=73;
+	public const int DOUBLE_QUOTE=74;
+	public const int Date=75;
+	public const int Date_=76;
+	public const int Debug_=77;
+	public const int Declare_=79;
+	public const int Defbool_=80;
+	public const int Defbyte_=81;
+	public const int Defcur_=82;
+	public const int Defdate_=83;
+	public const int Defdbl_=84;
+	public const int Defint_=86;
+	public const int Deflnglng_=88;
+	public const int Deflngptr_=89;
+	public const int Defobj_=90;
+	public const int Defsng_=91;
+	public const int Defstr_=92;
+	public const int Defvar_=93;
+	public const int Do_=95;
+	public const int Doevents_=96;
+	public const int EMPTY_LINES=98;
+	public const int ENGLISH_MONTH_ABBREVIATION=99;
+	public const int ENGLISH_MONTH_NAME=100;
+	public const int ENUM_MEMBER=101;
+	public const int ENUM_MEMBER_LIST=102;
+	public const int EOM_CHARACTER=103;
+	public const int EQ=104;
+	public const int EVENT_ARGUMENT_LIST=105;
+	public const int EXPLICIT_FOR_EACH_STATEMENT=106;
+	public const int EXPLICIT_FOR_STATEMENT=107;
+	public const int EXPONENT=108;
+	public const int EXPONENT_LETTER=109;
+	public const int Each_=110;
+	public const int Else_=111;
+	public const int Elseif_=112;
+	public const int Endif_=115;
+	public const int Enum_=116;
+	public const int EolComment=117;
+	public const int Erase_=119;
+	public const int Error_=120;
+	public const int Event_=121;
+	public const int Exit_=122;
+	public const int Explicit_=123;
+	public const int FIRST_JAPANESE_IDENTIFIER_CHARACTER=124;
+	public const int FIRST_LATIN_IDENTIFIER_CHARACTER=125;
+	public const int FLOATING_POINT_LITERAL=126;
+	public const int FLOATING_POINT_TYPE_SUFFIX=127;
+	public const int FOREIGN_IDENTIFIER=128;
+	public const int FRACTIONAL_DIGITS=129;
+	public const int FRIEND=130;
+	public const int Fix_=132;
+	public const int Float=133;
+	public const int For_=134;
+	public const int ForeignName=135;
+	public const int Friend_=136;
+	public const int Function_=137;
+	public const int GE=138;
+	public const int GOTO=139;
+	public const int GOTO_STATEMENT=140;
+	public const int GT=141;
+	public const int Get_=142;
+	public const int Go_=144;
+	public const int Gosub_=145;
+	public const int Goto_=146;
+	public const int HEX_DIGIT=147;
+	public const int HEX_LITERAL=148;
+	public const int HOUR_VALUE=149;
+	public const int HandleSharp=150;
+	public const int IDENTIFIER_STATEMENT_LABEL=151;
+	public const int IMPLICIT_DEFINITION=152;
+	public const int INDEX_EXPRESSION=153;
+	public const int INPUT_LIST=154;
+	public const int INTEGER=155;
+	public const int INTEGER_DIGITS=156;
+	public const int INTEGER_LITERAL=157;
+	public const int IdentifierToken=158;
+	public const int If_=159;
+	public const int Imp_=160;
+	public const int Implements_=161;
+	public const int In_=162;
+	public const int Input_=163;
+	public const int Inputb_=164;
+	public const int Int_=165;
+	public const int Integer=166;
+	public const int Is_=168;
+	public const int LE=170;
+	public const int LEFT_DATE_VALUE=171;
+	public const int LETTER_SPEC=172;
+	public const int LET_STATEMENT=173;
+	public const int LEX_IDENTIFIER=174;
+	public const int LIBINFO=175;
+	public const int LINE_NUMBER_LABEL=176;
+	public const int LINE_TERMINATION_CHARACTER=177;
+	public const int LONG=181;
+	public const int LONGLONG=182;
+	public const int LONGPTR=183;
+	public const int Lbound_=185;
+	public const int Len_=186;
+	public const int Lenb_=187;
+	public const int Let_=188;
+	public const int Lib_=189;
+	public const int Like_=190;
+	public const int LineContinuation=191;
+	public const int LineEnd=192;
+	public const int Line_=193;
+	public const int Longlong_=197;
+	public const int Loop_=199;
+	public const int Lset_=200;
+	public const int MEMBER_ACCESS_EXPRESSION=201;
+	public const int MID=202;
+	public const int MIDB=203;
+	public const int MIDB_DOLLAR=204;
+	public const int MIDDLE_DATE_VALUE=205;
+	public const int MID_DOLLAR=206;
+	public const int MINUTE_VALUE=207;
+	public const int MODULE_CODE_SECTION=208;
+	public const int MODULE_DECLARATION=209;
+	public const int MODULE_HEADER=210;
+	public const int MONTH_NAME=211;
+	public const int MOST_UNICODE_CLASS_ZS=212;
+	public const int Me_=213;
+	public const int Mid_=214;
+	public const int Mid_dollar_=215;
+	public const int Midb_=216;
+	public const int Midb_dollar_=217;
+	public const int Mod_=218;
+	public const int Module_=219;
+	public const int NE=220;
+	public const int NON_ARRAY_TYPE=221;
+	public const int NON_LINE_TERMINATION_CHARACTER=222;
+	public const int NO_PRESERVE=224;
+	public const int NO_PTRSAFE=225;
+	public const int Name_=226;
+	public const int New_=227;
+	public const int Next_=228;
+	public const int Not_=229;
+	public const int OBJECT=232;
+	public const int OCTAL_DIGIT=233;
+	public const int OCTAL_LITERAL=234;
+	public const int OMITTED_CALL_STATEMENT=235;
+	public const int OMITTED_INDEX_EXPRESSION=236;
+	public const int OPEN_ACCESS_READ=237;
+	public const int OPEN_ACCESS_READWRITE=238;
+	public const int OPEN_ACCESS_WRITE=239;
+	public const int OPEN_LOCK_READ=240;
+	public const int OPEN_LOCK_READWRITE=241;
+	public const int OPEN_LOCK_SHARED=242;
+	public const int OPEN_LOCK_WRITE=243;
+	public const int OPEN_MODE_APPEND=244;
+	public const int OPTIONAL_PARAM=249;
+	public const int OUTPUT_ITEM=250;
+	public const int OUTPUT_LIST=251;
+	public const int Object_=252;
+	public const int On_=253;
+	public const int Open_=254;
+	public const int Option_=255;
+	public const int Optional_=256;
+	public const int Output_=258;
+	public const int PARAMETER_LIST=259;
+	public const int PAREN=260;
+	public const int POSITIONAL_ARGUMENT=261;
+	public const int POSITIONAL_PARAM=262;
+	public const int PRESERVE=263;
+	public const int PROCEDURAL_MODULE=265;
+	public const int PROCEDURE_PARAMETERS=266;
+	public const int PROCEDURE_POINTER_EXPRESSION=267;
+	public const int PROC_ATTRS=268;
+	public const int PROPERTY_LET=269;
+	public const int PROPERTY_PARAMETERS=270;
+	public const int PROPERTY_SET=271;
+	public const int PTRSAFE=272;
+	public const int Paramarray_=274;
+	public const int Preserve_=275;
+	public const int Print_=276;
+	public const int Property_=278;
+	public const int Pset_=279;
+	public const int Ptrsafe_=280;
+	public const int Put_=282;
+	public const int REDIM_VARIABLE=286;
+	public const int REM_SEPARATOR=287;
+	public const int RESERVED=288;
+	public const int RESERVED_IDENTIFIER=289;
+	public const int RESUME=290;
+	public const int RESUME_LABEL=291;
+	public const int RESUME_NEXT=292;
+	public const int RIGHT_DATE_VALUE=293;
+	public const int Raiseevent_=294;
+	public const int Random_=295;
+	public const int Read_=296;
+	public const int Redim_=297;
+	public const int RemComment=298;
+	public const int Rem_=299;
+	public const int Reset_=300;
+	public const int Resume_=301;
+	public const int SIMPLE_FOR_EACH_STATEMENT=306;
+	public const int SIMPLE_FOR_STATEMENT=307;
+	public const int SIMPLE_NAME=308;
+	public const int SINGLE=309;
+	public const int SINGLE_QUOTE=310;
+	public const int SPACE_CHARACTER=311;
+	public const int SPAN=312;
+	public const int STATEMENT_BLOCK=313;
+	public const int STATEMENT_LABEL_DEFINITION=314;
+	public const int STATEMENT_LABEL_LIST=315;
+	public const int STRING=317;
+	public const int STRING_CHARACTER=318;
+	public const int SUBSEQUENT_JAPANESE_IDENTIFIER_CHARACTER=319;
+	public const int SUBSEQUENT_LATIN_IDENTIFIER_CHARACTER=320;
+	public const int Scale_=321;
+	public const int Set_=324;
+	public const int Sgn_=325;
+	public const int Shared_=326;
+	public const int Sharp_=327;
+	public const int Spc_=329;
+	public const int Static_=330;
+	public const int Step_=331;
+	public const int Stop_=332;
+	public const int String=333;
+	public const int String_=334;
+	public const int TAB_CHARACTER=336;
+	public const int TIME_SEPARATOR=337;
+	public const int TIME_VALUE=338;
+	public const int TYPED=339;
+	public const int T__406=406;
+	public const int T__407=407;
+	public const int T__408=408;
+	public const int T__409=409;
+	public const int T__410=410;
+	public const int T__411=411;
+	public const int T__412=412;
+	public const int T__413=413;
+	public const int T__415=415;
+	public const int T__416=416;
+	public const int T__417=417;
+	public const int T__418=418;
+	public const int T__419=419;
+	public const int T__420=420;
+	public const int T__421=421;
+	public const int T__422=422;
+	public const int T__423=423;
+	public const int T__424=424;
+	public const int T__425=425;
+	public const int T__426=426;
+	public const int T__427=427;
+	public const int Tab_=340;
+	public const int UNDERSCORE=348;
+	public const int UNKNOWN=349;
+	public const int UNRESERVED_TOKEN=350;
+	public const int UNTYPED=351;
+	public const int Ubound_=352;
+	public const int Unlock_=353;
+	public const int Until_=354;
+	public const int VARIANT=355;
+	public const int VB_BASE=356;
+	public const int VB_CONTROL=357;
+	public const int VB_CREATABLE=358;
+	public const int VB_CUSTOMIZABLE=359;
+	public const int VB_DESCRIPTION=360;
+	public const int VB_EXPOSED=361;
+	public const int VB_GLOBALNAMESPACE=362;
+	public const int VB_INVOKE_FUNC=363;
+	public const int VB_MEMBERFLAGS=364;
+	public const int VB_NAME=365;
+	public const int VB_PREDECLAREDID=366;
+	public const int VB_TEMPLATEDERIVED=367;
+	public const int VB_USERMEMID=368;
+	public const int VB_VARHELPID=369;
+	public const int VB_control_=371;
+	public const int VB_creatable_=372;
+	public const int VB_customizable_=373;
+	public const int VB_description_=374;
+	public const int VB_exposed_=375;
+	public const int VB_ext_key_=376;
+	public const int VB_globalnamespace_=377;
+	public const int VB_helpid_=378;
+	public const int VB_invoke_func_=379;
+	public const int VB_invoke_property_=380;
+	public const int VB_invoke_propertyput_=381;
+	public const int VB_invoke_propertyputref_=382;
+	public const int VB_memberflags_=383;
+	public const int VB_name_=384;
+	public const int VB_predeclaredid_=385;
+	public const int VB_procdata_=386;
+	public const int VB_templatederived_=387;
+	public const int VB_usermemid_=388;
+	public const int VB_vardescription_=389;
+	public const int VB_varhelpid_=390;
+	public const int VB_varmemberflags_=391;
+	public const int VB_varprocdata_=392;
+	public const int WITH_DICTIONARY_ACCESS_EXPRESSION=395;
+	public const int WITH_MEMBER_ACCESS_EXPRESSION=396;
+	public const int WSC=397;
+	public const int Wend_=398;
+	public const int While_=399;
+	public const int WhiteSpaces=400;
+	public const int Width_=401;
+	public const int With_=402;
+	public const int Withevents_=403;
+	public const int Write_=404;
+
+	private DFA2 dfa2;
+	private DFA4 dfa4;
+	private DFA5 dfa5;
+	private DFA6 dfa6;
+	private DFA13 dfa13;
+	private DFA14 dfa14;
+	private DFA15 dfa15;
+	private DFA16 dfa16;
+	private DFA17 dfa17;
+	private DFA19 dfa19;
+	private DFA23 dfa23;
+	private DFA25 dfa25;
+	private DFA26 dfa26;
+	private DFA27 dfa27;
+	private DFA28 dfa28;
+	private DFA30 dfa30;
+	private DFA32 dfa32;
+	private DFA34 dfa34;
+	private DFA35 dfa35;
+	private DFA37 dfa37;
+	private DFA39 dfa39;
+	private DFA40 dfa40;
+	private DFA41 dfa41;
+	private DFA42 dfa42;
+	private DFA43 dfa43;
+	private DFA44 dfa44;
+	private DFA45 dfa45;
+	private DFA46 dfa46;
+	private DFA48 dfa48;
+	private DFA52 dfa52;
+	private DFA54 dfa54;
+	private DFA55 dfa55;
+	private DFA59 dfa59;
+	private DFA64 dfa64;
+	private DFA66 dfa66;
+	private DFA73 dfa73;
+	private DFA74 dfa74;
+	private DFA76 dfa76;
+	private DFA77 dfa77;
+	private DFA85 dfa85;
+	private DFA88 dfa88;
+	private DFA90 dfa90;
+	private DFA92 dfa92;
+	private DFA99 dfa99;
+	private DFA100 dfa100;
+	private DFA101 dfa101;
+	private DFA102 dfa102;
+	private DFA103 dfa103;
+	private DFA104 dfa104;
+	private DFA105 dfa105;
+	private DFA106 dfa106;
+	private DFA107 dfa107;
+	private DFA108 dfa108;
+	private DFA109 dfa109;
+	private DFA110 dfa110;
+	private DFA112 dfa112;
+	private DFA113 dfa113;
+	private DFA117 dfa117;
+	private DFA118 dfa118;
+	private DFA119 dfa119;
+	private DFA120 dfa120;
+	private DFA121 dfa121;
+	private DFA123 dfa123;
+	private DFA124 dfa124;
+	private DFA125 dfa125;
+	private DFA126 dfa126;
+	private DFA127 dfa127;
+	private DFA128 dfa128;
+	private DFA129 dfa129;
+	private DFA130 dfa130;
+	private DFA131 dfa131;
+	private DFA133 dfa133;
+	private DFA134 dfa134;
+	private DFA135 dfa135;
+	private DFA136 dfa136;
+	private DFA141 dfa141;
+	private DFA144 dfa144;
+	private DFA148 dfa148;
+	private DFA149 dfa149;
+	private DFA154 dfa154;
+	private DFA155 dfa155;
+	private DFA159 dfa159;
+	private DFA160 dfa160;
+	private DFA184 dfa184;
+	private DFA185 dfa185;
+	private DFA188 dfa188;
+	private DFA189 dfa189;
+	private DFA190 dfa190;
+	private DFA192 dfa192;
+	private DFA193 dfa193;
+	private DFA195 dfa195;
+	private DFA197 dfa197;
+	private DFA200 dfa200;
+	private DFA201 dfa201;
+	private DFA203 dfa203;
+	private DFA204 dfa204;
+	private DFA205 dfa205;
+	private DFA206 dfa206;
+	private DFA208 dfa208;
+	private DFA209 dfa209;
+	private DFA211 dfa211;
+	private DFA216 dfa216;
+	private DFA219 dfa219;
+	private DFA226 dfa226;
+	private DFA227 dfa227;
+	private DFA228 dfa228;
+	private DFA229 dfa229;
+	private DFA234 dfa234;
+	private DFA235 dfa235;
+	private DFA239 dfa239;
+	private DFA241 dfa241;
+	private DFA242 dfa242;
+	private DFA243 dfa243;
+	private DFA245 dfa245;
+	private DFA247 dfa247;
+	private DFA248 dfa248;
+	private DFA249 dfa249;
+	private DFA250 dfa250;
+	private DFA251 dfa251;
+	private DFA252 dfa252;
+	private DFA253 dfa253;
+	private DFA254 dfa254;
+	private DFA255 dfa255;
+	private DFA256 dfa256;
+	private DFA257 dfa257;
+	private DFA259 dfa259;
+	private DFA261 dfa261;
+	private DFA266 dfa266;
+	private DFA269 dfa269;
+	private DFA271 dfa271;
+	private DFA273 dfa273;
+	private DFA278 dfa278;
+	private DFA280 dfa280;
+	private DFA289 dfa289;
+	private DFA304 dfa304;
+	private DFA305 dfa305;
+	private DFA306 dfa306;
+	private DFA307 dfa307;
+	private DFA325 dfa325;
+	private DFA326 dfa326;
+	private DFA327 dfa327;
+	private DFA328 dfa328;
+	private DFA329 dfa329;
+	private DFA330 dfa330;
+
+	public VBAParser(ITokenStream input)
+		: this(input, new RecognizerSharedState())
+	{
+	}
+	public VBAParser(ITokenStream input, RecognizerSharedState state)
+		: base(input, state)
+	{
+		this.state.ruleMemo = new Dictionary<int, int>[358+1];
+		TreeAdaptor = new CommonTreeAdaptor();
+	}
+
+	public ITreeAdaptor TreeAdaptor
+	{
+		get
+		{
+			return adaptor;
+		}
+		set
+		{
+			this.adaptor = value;
+		}
+	}
+
+	public override string[] TokenNames { get { return VBAParser.tokenNames; } }
+	public override string GrammarFileName { get { return "Compiler\\VBA.g"; } }
+
+	partial void EnterRule(string ruleName, int ruleIndex);
+	partial void LeaveRule(string ruleName, int ruleIndex);
+
+	private static readonly bool[] decisionCanBacktrack = new bool[0];
+
+	/// <summary>
+	/// Parses a standard module: procedural_module. The module is lexed first, so an error of the
+	/// conditional compilation (#Const, #If...#End If) is thrown from here and not met by the
+	/// parser's own error recovery.
+	/// </summary>
+	public AstParserRuleReturnScope<CommonTree, IToken> ParseProceduralModule()
+	{
+		((BufferedTokenStream)input).Fill();
+		return procedural_module();
+	}
+
+	/// <summary>Parses a class, form or document module: class_module, lexed first as above.</summary>
+	public AstParserRuleReturnScope<CommonTree, IToken> ParseClassModule()
+	{
+		((BufferedTokenStream)input).Fill();
+		return class_module();
+	}
+
+	/// <summary>
+	/// Parses the expression of a #Const, or of an #If/#ElseIf that ends with Then when
+	/// followsThen is set.
+	/// </summary>
+	public AstParserRuleReturnScope<CommonTree, IToken> ParseExpression(bool followsThen)
+	{
+		return followsThen ? expression_then() : expression();
+	}
+
+	/// <summary>
+	/// Procedure-level recovery: like Recover, consumes a token only when the last error was at the
+	/// same place, then skips to the first line that starts a Sub, Function or Property (after any
+	/// Public, Private, Friend, Global or Static), or to the end of input.
+	/// </summary>
+	protected void RecoverToNextProcedure(IIntStream input, RecognitionException re)
+	{
+		if (state.lastErrorIndex == input.Index)
+		{
+			input.Consume();
+		}
+		state.lastErrorIndex = input.Index;
+		BeginResync();
+		while (input.LA(1) != EOF && !AtProcedureStart((ITokenStream)input))
+		{
+			input.Consume();
+		}
+		EndResync();
+	}
+
+	private static bool AtProcedureStart(ITokenStream input)
+	{
+		IToken prev = input.LT(-1);
+		if (prev != null && prev.Type != LineEnd && prev.Type != EolComment && prev.Type != RemComment)
+		{
+			return false;
+		}
+		int k = 1;
+		while (input.LA(k) == WhiteSpaces || input.LA(k) == Public_ || input.LA(k) == Private_ || input.LA(k) == Friend_ || input.LA(k) == Global_ || input.LA(k) == Static_)
+		{
+			k++;
+		}
+		return input.LA(k) == Sub_ || input.LA(k) == Function_ || input.LA(k) == Property_;
+	}
+
+	/// <summary>
+	/// Whether statement_block_inner stops on a broken line: the token after the white space neither
+	/// starts a statement nor may follow the block (such as the next procedure where End Sub is missing).
+	/// </summary>
+	private bool AtBrokenLine()
+	{
+		int k = 1;
+		while (input.LA(k) == WhiteSpaces || input.LA(k) == LineContinuation) k++;
+		return input.LA(k) != EOF && !ComputeContextSensitiveRuleFOLLOW().Member(input.LA(k));
+	}
+
+	/// <summary>
+	/// Line-level recovery in statement_block_inner: from the start of a broken line (mark) skips that
+	/// line, with the whole block when it opens one (If ... Then, For, Do, While, With, Select) up to its
+	/// closing line, but never the end or start of a procedure, and returns them as one error node. So a
+	/// syntax error stays inside its procedure (Procedure reports it when compiled) and the lines after
+	/// it are parsed.
+	/// </summary>
+	private CommonTree SkipBrokenLines(int mark, RecognitionException re)
+	{
+		input.Seek(mark);
+		IToken start = input.LT(1);
+		re = re ?? new NoViableAltException("", 124, 0, input);
+		int depth = 0;
+		do
+		{
+			int first = 0, second = 0, last = 0;
+			for (int k = 1; input.LA(k) != LineEnd && input.LA(k) != EolComment && input.LA(k) != RemComment && input.LA(k) != EOF; k++)
+			{
+				int t = input.LA(k);
+				if (t == WhiteSpaces || t == LineContinuation) continue;
+				if (first == 0) first = t; else if (second == 0) second = t;
+				last = t;
+			}
+			if ((first == End_ && (second == Sub_ || second == Function_ || second == Property_)) || AtProcedureStart(input)) break;
+			if (first == For_ || first == Do_ || first == While_ || first == With_ || first == Select_ || (first == If_ && last == Then_)) depth++;
+			if (first == Next_ || first == Loop_ || first == Wend_ || first == Endif_ || (first == End_ && (second == If_ || second == With_ || second == Select_))) depth--;
+			while (input.LA(1) != LineEnd && input.LA(1) != EolComment && input.LA(1) != RemComment && input.LA(1) != EOF) input.Consume();
+			if (input.LA(1) != EOF) input.Consume();
+		}
+		while (depth > 0 && input.LA(1) != EOF);
+		return (CommonTree)adaptor.ErrorNode(input, start, input.LT(-1), re);
+	}
+}
+
+internal static class DFAExtensions
+{
+	extension(DFA)
+	{
+		/// <summary>Unpacks each encoded transition string of a DFA table.</summary>
+		public static short[][] UnpackEncodedStringArray(string[] encodedStrings)
+		{
+			short[][] result = new short[encodedStrings.Length][];
+			for (int i = 0; i < encodedStrings.Length; i++)
+			{
+				result[i] = DFA.UnpackEncodedString(encodedStrings[i]);
+			}
+			return result;
+		}
+	}
 }
