@@ -34,9 +34,10 @@ namespace VBAEngine.Compiler.Model
 				return;
 			}
 			// Same rule as the object assignment path, except that a category 6 sibling returning an
-			// object may take the value through that object's default member: that stays accepted.
+			// object may take the value through that object's default member: that stays accepted,
+			// and still emits nothing.
 			PropertyProcedure getProc = this.GetOtherProcedure(6);
-			DeclaredTypeCode getType = (getProc == null || getProc.GetDeclaredType() == null) ? DeclaredTypeCode.Variant : getProc.GetDeclaredType().GetTypeCode();
+			DeclaredTypeCode getType = getProc == null ? DeclaredTypeCode.Variant : getProc.GetDeclaredType().GetTypeCode();
 			if (getType != DeclaredTypeCode.Object && getType != DeclaredTypeCode.ObjectValue && getType != DeclaredTypeCode.Class)
 			{
 				throw new StaticSemanticsException(StaticSemanticsError.InvalidProperty, sourceLocation);
