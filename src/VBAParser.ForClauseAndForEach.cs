@@ -265,8 +265,8 @@ public partial class VBAParser : Parser {
 			// VBA.g:3750:7: Step_ ws step_increment
 			{
 			// Here trees go straight onto a nil root instead of through rewrite streams. The Step
-			// keyword is matched but never added, so only the whitespace and increment trees
-			// become children.
+			// keyword is matched but never added, and ws yields no tree, so only the increment
+			// tree becomes a child.
 			root_0 = (CommonTree)adaptor.Nil();
 
 			Step_437=(IToken)Match(input,Step_,Follow._Step__in_step_clause10602); if (state.failed) return retval;

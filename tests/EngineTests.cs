@@ -65,6 +65,7 @@ namespace VBAEngine.Tests
                 "Public Property Get Size() As Long\r\n  Size = 3\r\nEnd Property\r\n";
             var e = Assert.Throws<StaticSemanticsException>(() => VbaRunner.Run("Main", "Fixed.cls", readOnly, "Module1.bas", "Sub Main()\r\n  Dim f As New Fixed\r\n  f.Size = 9\r\nEnd Sub\r\n"));
             Assert.Equal(StaticSemanticsError.InvalidProperty, e.CauseError);
+            Assert.Equal(" 3 " + NL, VbaRunner.Run("Main", "Module1.bas", "Public f As VBAProject.Fixed\r\nSub Main()\r\n  Set f = New Fixed\r\n  Debug.Print f.Size\r\nEnd Sub\r\n", "Fixed.cls", readOnly));
         }
     }
 }

@@ -172,9 +172,13 @@ namespace VBAEngine.Tests
                     "Sub NewOfNotCreatable()\r\n  Dim c As New Cx\r\nEnd Sub\r\n");
                 a.AddReference(b);
                 a.FindProcedure("Main").Execute(new object[0]);
+                Project unnamed = env.CreateProject(null), c = VbaRunner.CreateProject(env, "C.bas", "Sub Main()\r\n  Debug.Print Size(-3)\r\nEnd Sub\r\n");
+                unnamed.CreateModule(new StringReader("Public Function Size(ByVal n As Long) As Long\r\n  Size = Abs(n)\r\nEnd Function\r\n"), Module.ModuleType.Std, "U.bas");
+                c.AddReference(unnamed);
+                c.FindProcedure("Main").Execute(new object[0]);
                 Assert.Equal(StaticSemanticsError.InvalidNew, Assert.Throws<StaticSemanticsException>(() => a.FindProcedure("NewOfNotCreatable").Execute(new object[0])).CauseError);
             });
-            Assert.Equal("Cx(6)         Cx" + NL, output);
+            Assert.Equal("Cx(6)         Cx" + NL + " 3 " + NL, output);
         }
 
         [Fact]

@@ -799,7 +799,7 @@ namespace VBAEngine.Compiler.Model
                             // A module still in its Init phase gets its skeleton before being
                             // returned, except the module doing the lookup, whose skeleton is
                             // already being built.
-                            if (mod.CurrentPhase == Module.CompilePhase.Initial && mod != sourceLocation.GetModule() )
+                            if (mod.CurrentPhase == Module.CompilePhase.Initial && mod != sourceLocation?.GetModule())
                             {
                                 mod.CreateSkelton();
                             }
@@ -858,7 +858,7 @@ namespace VBAEngine.Compiler.Model
                 }
 
                 // descending order of priority other than Module names
-                if (this.vbaProjectName.Equals(name.Name, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(this.vbaProjectName, name.Name, StringComparison.OrdinalIgnoreCase))
                 {
                     return this;
                 }
@@ -906,7 +906,7 @@ namespace VBAEngine.Compiler.Model
                     {
                         // Referenced project names are checked before any of their members, so a
                         // project name shadows a same-named public member in another reference.
-                        if (reference.vbaProjectName.Equals(name.Name, StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(reference.vbaProjectName, name.Name, StringComparison.OrdinalIgnoreCase))
                         {
                             return reference;
                         }
